@@ -4,7 +4,7 @@ using System.Data.OleDb;
 
 namespace NetErpDll
 {
-    public partial class ErpDll : iErpDll
+    public partial class ErpDll : IErpDll
     {
         #region "Update POS_CONFIG TABLE"
         /// <summary>

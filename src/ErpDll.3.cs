@@ -2,7 +2,7 @@ using System;
 using System.Data.OleDb;
 namespace NetErpDll
 {
-    public partial class ErpDll : iErpDll
+    public partial class ErpDll : IErpDll
     {
         /// <summary>
         /// Brings every point-of-sale table up to its expected layout, one table per block, then
@@ -12,7 +12,7 @@ namespace NetErpDll
         private void RUpdateTable()
         {
             // Any exception from any block lands in the empty catch below. The remaining tables
-            // are not processed, and InventoryTableUpdate, CreateProcedureFunction and CreateView
+            // are not processed, and InventoryTableUpdate, createCommonProcedure and CreateView
             // do not run. Nothing is reported to the caller.
             try
             {
@@ -4383,9 +4383,13 @@ namespace NetErpDll
                 // These three steps run only after every table above has been processed without an
                 // exception. Views and procedures may read the tables and columns set up above.
                 InventoryTableUpdate();
-                CreateProcedureFunction();
+                createCommonProcedure();
                 CreateView();
             }
             catch (Exception excError) { }
+        }
+        private void CreateView()
+        {
+            // The code defines no sales view, so none is handed to ViewCreate.
         }
     }    }

@@ -3,7 +3,7 @@ using System.Data.SqlClient;
 
 namespace NetErpDll
 {
-    public partial class ErpDll : iErpDll
+    public partial class ErpDll : IErpDll
     {
         #region bnq module
         private void BanquetTableUpdate()

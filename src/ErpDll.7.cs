@@ -2,7 +2,7 @@ using System;
 
 namespace NetErpDll
 {
-    public class ErpDll: iErpDll
+    public partial class ErpDll: IErpDll
     {
         /// <summary>
         /// Builds each payroll and HR table in turn by filling the shared column and index arrays,

@@ -4,7 +4,7 @@ using System.IO.IsolatedStorage;
 using System.IO;
 namespace NetErpDll
 {
-    public partial class ErpDll : iErpDll
+    public partial class ErpDll : IErpDll
     {
        
         /// <summary>
