@@ -113,11 +113,11 @@ namespace NetErpDll
             Prim_info[0] = true;
             Uniq_info[0] = true;
 
-            Index_Name[0] = "FO_Company_Master_UNQ_INDX";
-            Indx_field_Name[0] = "Name";
+            Index_Name[1] = "FO_Company_Master_UNQ_INDX";
+            Indx_field_Name[1] = "Name";
 
-            Prim_info[0] = false;
-            Uniq_info[0] = true;
+            Prim_info[1] = false;
+            Uniq_info[1] = true;
 
             data_table = "FO_Company_Master";
 

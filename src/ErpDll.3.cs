@@ -1705,9 +1705,7 @@ namespace NetErpDll
                 Field_Name[5] = "Amount";
                 Field_Type[5] = "dbCurrency";
                 Field_Size[5] = 20;
-                // This line sets slot 4 again rather than Amount's slot 5, so Amount's not-null
-                // flag stays false here. The history block below sets slot 5.
-                Field_Not_Null[4] = true;
+                Field_Not_Null[5] = true;
                 Field_Name[6] = "CUR";
                 Field_Type[6] = "dbText";
                 Field_Size[6] = 10;
@@ -1884,13 +1882,11 @@ namespace NetErpDll
                 Field_Name[5] = "TAXONAMT";
                 Field_Type[5] = "dbCurrency";
                 Field_Size[5] = 8;
-                // Both this line and the one at 1829 set slot 4 again, so TAXONAMT and TAXAMT keep
-                // their default not-null flag of false.
-                Field_Not_Null[4] = true;
+                Field_Not_Null[5] = true;
                 Field_Name[6] = "TAXAMT";
                 Field_Type[6] = "dbCurrency";
                 Field_Size[6] = 8;
-                Field_Not_Null[4] = true;
+                Field_Not_Null[6] = true;
                 Field_Name[7] = "TAXEDIT";
                 Field_Type[7] = "dbBoolean";
                 Field_Size[7] = 0;
@@ -1945,11 +1941,11 @@ namespace NetErpDll
                 Field_Name[5] = "TAXONAMT";
                 Field_Type[5] = "dbCurrency";
                 Field_Size[5] = 8;
-                Field_Not_Null[4] = true;
+                Field_Not_Null[5] = true;
                 Field_Name[6] = "TAXAMT";
                 Field_Type[6] = "dbCurrency";
                 Field_Size[6] = 8;
-                Field_Not_Null[4] = true;
+                Field_Not_Null[6] = true;
                 Field_Name[7] = "TAXEDIT";
                 Field_Type[7] = "dbBoolean";
                 Field_Size[7] = 0;
@@ -2434,8 +2430,7 @@ namespace NetErpDll
                 System.Array.Resize(ref Index_Name, 1);
                 No_of_Indexes = 1;
                 Index_Name[0] = "POS_ORDER_TRN_MOD_INDX";
-                // The index names POS_CODE, which is not among this table's fields; POSID is.
-                Indx_field_Name[0] = "PROPERTY_ID,POS_CODE,DT,ORDER_NO,SNO";
+                Indx_field_Name[0] = "PROPERTY_ID,POSID,DT,ORDER_NO,SNO";
                 // A plain index, not unique, so one order may have several modification rows.
                 Prim_info[0] = false;
                 Uniq_info[0] = false;
@@ -3166,11 +3161,10 @@ namespace NetErpDll
                 Field_Name[15] = "ITEM_REMARK";
                 Field_Type[15] = "dbText";
                 Field_Size[15] = 50;
-                // ITEM_TAX1 is listed twice, at slots 10 and 16.
-                Field_Name[16] = "ITEM_TAX1";
+                Field_Name[16] = "ITEM_TAX2";
                 Field_Type[16] = "dbCurrency";
                 Field_Size[16] = 8;
-                Field_Name[17] = "ITEM_TAX2";
+                Field_Name[17] = "ITEM_TAX3";
                 Field_Type[17] = "dbCurrency";
                 Field_Size[17] = 8;
                 Field_Name[18] = "TAX_TYPE";

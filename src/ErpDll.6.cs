@@ -883,7 +883,7 @@ namespace NetErpDll
             // value must be numeric text or the insert fails on conversion.
             Field_Name[4] = "SETT_CODE"; Field_Type[4] = "dbInteger"; Field_Size[4] = 10; Field_Not_Null[4] = true;
             Field_Name[5] = "Amount"; Field_Type[5] = "dbCurrency"; Field_Size[5] = 20;
-            Field_Not_Null[4] = true;
+            Field_Not_Null[5] = true;
             Field_Name[6] = "TRN_TYPE"; Field_Type[6] = "dbText"; Field_Size[6] = 1;
             Field_Name[7] = "GCODE"; Field_Type[7] = "dbInteger"; Field_Size[7] = 8;
             Field_Name[8] = "CC_No"; Field_Type[8] = "dbText"; Field_Size[8] = 50;

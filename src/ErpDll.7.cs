@@ -331,12 +331,12 @@ Branch
             Field_Name[1] = "EMP_CODE";
             Field_Type[1] = "dbText";
             Field_Size[1] = 10;
-            Field_Not_Null[0] = true;
+            Field_Not_Null[1] = true;
 
             Field_Name[2] = "EMP_Description";
             Field_Type[2] = "dbText";
             Field_Size[2] = 30;
-            Field_Not_Null[1] = true;
+            Field_Not_Null[2] = true;
 
             Field_Name[3] = "DEPARTMENT";
             Field_Type[3] = "dbText";

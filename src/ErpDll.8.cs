@@ -53,7 +53,7 @@ namespace NetErpDll
             Array.Resize(ref Indx_field_Name, 2); Array.Resize(ref Prim_info, 2); Array.Resize(ref Uniq_info, 2); Array.Resize(ref Index_Name, 2);
             No_of_Indexes = 2;
             Index_Name[0] = "FO_Company_Master_INDX"; Indx_field_Name[0] = "ID"; Prim_info[0] = true; Uniq_info[0] = true;
-            Index_Name[0] = "FO_Company_Master_UNQ_INDX"; Indx_field_Name[0] = "Name"; Prim_info[0] = false; Uniq_info[0] = true;
+            Index_Name[1] = "FO_Company_Master_UNQ_INDX"; Indx_field_Name[1] = "Name"; Prim_info[1] = false; Uniq_info[1] = true;
             // data_table is the table name passed to updateFile, and it also names this block's
             // table.
             data_table = "FO_Company_Master";
@@ -688,7 +688,7 @@ namespace NetErpDll
             Field_Name[15] = "Item_Rate"; Field_Type[15] = "dbDouble"; Field_Size[15] = 8;
             Field_Name[16] = "Item_Name"; Field_Type[16] = "dbText"; Field_Size[16] = 40;
             Field_Name[17] = "SN"; Field_Type[17] = "dbInteger"; Field_Size[17] = 8; Field_Not_Null[17] = true;
-            Field_Name[18] = "Edit_No"; Field_Type[18] = "dbText"; Field_Size[18] = 1;
+            Field_Name[18] = "Edit_No"; Field_Type[18] = "dbText"; Field_Size[18] = 1; Field_Not_Null[18] = true;
             Field_Name[19] = "TYP"; Field_Type[19] = "dbText"; Field_Size[19] = 1;
             // Last index of 20 slots.
             num_field = 19;

@@ -1236,12 +1236,12 @@ namespace NetErpDll
             Field_Name[5] = "TAXONAMT";
             Field_Type[5] = "dbCurrency";
             Field_Size[5] = 8;
-            Field_Not_Null[4] = true;
+            Field_Not_Null[5] = true;
 
             Field_Name[6] = "TAXAMT";
             Field_Type[6] = "dbCurrency";
             Field_Size[6] = 8;
-            Field_Not_Null[4] = true;
+            Field_Not_Null[6] = true;
 
             Field_Name[7] = "TAXEDIT";
             Field_Type[7] = "dbBoolean";
@@ -1500,12 +1500,12 @@ namespace NetErpDll
             Field_Name[5] = "TAXONAMT";
             Field_Type[5] = "dbCurrency";
             Field_Size[5] = 8;
-            Field_Not_Null[4] = true;
+            Field_Not_Null[5] = true;
 
             Field_Name[6] = "TAXAMT";
             Field_Type[6] = "dbCurrency";
             Field_Size[6] = 8;
-            Field_Not_Null[4] = true;
+            Field_Not_Null[6] = true;
 
             Field_Name[7] = "TAXEDIT";
             Field_Type[7] = "dbBoolean";
