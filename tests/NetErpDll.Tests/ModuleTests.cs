@@ -43,9 +43,20 @@ namespace NetErpDll.Tests
             Assert.Equal(before, LogLength());
         }
 
+        /// <summary>The first column of every row that a query gives.</summary>
+        string[] Values(string sql)
+        {
+            return erp.GetDataSet(sql).Tables[0].Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+        }
+
         bool Exists(string name)
         {
-            return erp.ExecuteRead("select * from sysobjects where name='" + name + "'");
+            return Values("select name from sysobjects").Contains(name, StringComparer.OrdinalIgnoreCase);
+        }
+
+        bool TypeExists(string name)
+        {
+            return Values("select name from sys.types").Contains(name, StringComparer.OrdinalIgnoreCase);
         }
 
         string[] Columns(string table)
@@ -56,13 +67,13 @@ namespace NetErpDll.Tests
 
         int Count(string xtype)
         {
-            return erp.GetDataSet("select name from sysobjects where xtype='" + xtype + "'").Tables[0].Rows.Count;
+            return Values("select xtype from sysobjects").Count(x => x == xtype);
         }
 
         string Nullable(string table, string column)
         {
-            DataTable rows = erp.GetDataSet("select COLUMN_NAME, IS_NULLABLE from information_schema.columns where TABLE_NAME='" + table + "'").Tables[0];
-            return rows.Rows.Cast<DataRow>().Single(r => (string)r["COLUMN_NAME"] == column)["IS_NULLABLE"].ToString();
+            DataTable rows = erp.GetDataSet("select TABLE_NAME, COLUMN_NAME, IS_NULLABLE from information_schema.columns").Tables[0];
+            return rows.Rows.Cast<DataRow>().Single(r => (string)r["TABLE_NAME"] == table && (string)r["COLUMN_NAME"] == column)["IS_NULLABLE"].ToString();
         }
 
         [Fact]
@@ -72,7 +83,7 @@ namespace NetErpDll.Tests
             Assert.Equal(17, Columns("FO_Company_Master").Length);
             Assert.True(Exists("FO_Company_Master_INDX"));
             Assert.True(Exists("FO_Company_Master_UNQ_INDX"));
-            Assert.True(erp.ExecuteRead("select * from sys.types where name='POS_TMP_ITEM_Type'"));
+            Assert.True(TypeExists("POS_TMP_ITEM_Type"));
             Assert.False(Exists("TTPOS_TMP_ITEM_Type"));
             Assert.True(Exists("OrderNo"));
             Assert.True(Exists("EXPSAVE"));
@@ -130,9 +141,10 @@ namespace NetErpDll.Tests
             erp.ExecuteNon("CREATE TABLE POS_CONFIG ( Currency nvarchar (6) null, SYS_DATE datetime null )");
             Assert.True(erp.UpdateDatabase(prov, "COMMON", "MYSQL"));
 
-            Assert.True(erp.ExecuteRead("select * from information_schema.tables where TABLE_NAME='FO_Company_Master'"));
-            Assert.True(erp.ExecuteRead("select * from information_schema.tables where TABLE_NAME='POS_TMP_ITEM_Type'"));
-            Assert.False(erp.ExecuteRead("select * from sys.types where name='POS_TMP_ITEM_Type'"));
+            string[] tables = Values("select TABLE_NAME from information_schema.tables");
+            Assert.Contains("FO_Company_Master", tables);
+            Assert.Contains("POS_TMP_ITEM_Type", tables);
+            Assert.False(TypeExists("POS_TMP_ITEM_Type"));
             Assert.True(Columns("POS_CONFIG").Length > 2);
             Assert.Equal(0, Count("PK"));
             Assert.Equal(0, Count("UQ"));
@@ -151,7 +163,7 @@ namespace NetErpDll.Tests
             UpdateWithoutErrors("COMMON");
             Assert.True(Exists("FO_Company_Master_INDX"));
             Assert.True(Exists("FO_Company_Master_UNQ_INDX"));
-            Assert.True(erp.ExecuteRead("select * from sys.types where name='POS_TMP_SETT_Type'"));
+            Assert.True(TypeExists("POS_TMP_SETT_Type"));
         }
 
         [Fact]
@@ -192,7 +204,7 @@ namespace NetErpDll.Tests
             bool[] primary = { true, false, false }, unique = { true, true, false };
 
             erp.updateFile("TTT_Type", 1, names, types, sizes, notNull, none, none, defaults, 0, indexNames, indexFields, primary, unique);
-            Assert.True(erp.ExecuteRead("select * from sys.types where name='T_Type'"));
+            Assert.True(TypeExists("T_Type"));
 
             long before = LogLength();
             erp.updateFile("T_Item", 1, names, types, sizes, notNull, none, none, defaults, 3, indexNames, indexFields, primary, unique);
