@@ -98,7 +98,7 @@ namespace SqlServerStandIn
         DbObject Find(string name, params string[] xtypes)
         {
             DbObject o;
-            if (objects.TryGetValue(CleanName(name), out o) && (xtypes.Length == 0 || xtypes.Contains(o.XType))) return o;
+            if (objects.TryGetValue(CleanName(name), out o) && xtypes.Contains(o.XType)) return o;
             return null;
         }
 
