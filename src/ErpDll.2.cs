@@ -839,8 +839,8 @@ namespace NetErpDll
             // description must be unique per flag.
             Indx_field_Name[1] = "Description,Flag";
 
-            Prim_info[0] = false;
-            Uniq_info[0] = true;
+            Prim_info[1] = false;
+            Uniq_info[1] = true;
 
             updateFile(data_table, num_field, Field_Name, Field_Type,
                 Field_Size,
@@ -1296,8 +1296,8 @@ namespace NetErpDll
             // The unique index on TaxName keeps tax names distinct, alongside the ID key.
             Indx_field_Name[1] = "TaxName";
 
-            Prim_info[0] = false;
-            Uniq_info[0] = true;
+            Prim_info[1] = false;
+            Uniq_info[1] = true;
 
             data_table = "POS_TAXCODE";
 
@@ -1476,9 +1476,9 @@ namespace NetErpDll
             Array.Resize<string>(ref Field_Type, 6);
             Array.Resize<int>(ref Field_Size, 6);
             Array.Resize<bool>(ref Field_Not_Null, 6);
-            Array.Resize<bool>(ref Allow_AutoIncrement, 5);
-            Array.Resize<bool>(ref Allow_Default, 5);
-            Array.Resize<object>(ref Default_Value, 5);
+            Array.Resize<bool>(ref Allow_AutoIncrement, 6);
+            Array.Resize<bool>(ref Allow_Default, 6);
+            Array.Resize<object>(ref Default_Value, 6);
 
             Field_Name[0] = "ID";
             Field_Type[0] = "dbInteger";
@@ -1521,8 +1521,8 @@ namespace NetErpDll
             Index_Name[1] = "POS_TAXSTRU_UNQ_INDX";
             Indx_field_Name[1] = "TaxStruName";
 
-            Prim_info[0] = false;
-            Uniq_info[0] = true;
+            Prim_info[1] = false;
+            Uniq_info[1] = true;
 
 
             data_table = "POS_TAXSTRU";
@@ -1782,8 +1782,8 @@ namespace NetErpDll
             Index_Name[1] = "POS_SETTLEMENT_MST_UNQ_INDX";
             Indx_field_Name[1] = "SETT_DESC";
 
-            Prim_info[0] = false;
-            Uniq_info[0] = true;
+            Prim_info[1] = false;
+            Uniq_info[1] = true;
 
 
             data_table = "POS_SETTLEMENT_MST";
@@ -1832,7 +1832,7 @@ namespace NetErpDll
             Field_Name[3] = "STATUS";
             Field_Type[3] = "dbText";
             Field_Size[3] = 1;
-            Field_Not_Null[4] = true;
+            Field_Not_Null[3] = true;
             Field_Name[4] = "UPD_DATE";
             Field_Type[4] = "dbDate";
             Field_Size[4] = 8;
@@ -1921,8 +1921,8 @@ namespace NetErpDll
             Index_Name[1] = "POS_UOM_MST_UNQ_INDX";
             Indx_field_Name[1] = "UOM_DESC";
 
-            Prim_info[0] = false;
-            Uniq_info[0] = true;
+            Prim_info[1] = false;
+            Uniq_info[1] = true;
 
             data_table = "POS_UOM_MST";
 
@@ -1997,8 +1997,8 @@ namespace NetErpDll
             Index_Name[1] = "POS_EXPENSE_MST_UNQ_INDX";
             Indx_field_Name[1] = "Name";
 
-            Prim_info[0] = false;
-            Uniq_info[0] = true;
+            Prim_info[1] = false;
+            Uniq_info[1] = true;
 
             data_table = "POS_EXPENSE_MST";
 
@@ -2621,8 +2621,8 @@ namespace NetErpDll
             Index_Name[1] = "POS_User_Typ_UNQ_INDX";
             Indx_field_Name[1] = "Description";
 
-            Prim_info[0] = false;
-            Uniq_info[0] = true;
+            Prim_info[1] = false;
+            Uniq_info[1] = true;
 
             data_table = "POS_User_Typ";
 
@@ -2797,8 +2797,8 @@ namespace NetErpDll
             Index_Name[1] = "POS_Vendor_MST_UNQ_INDX";
             Indx_field_Name[1] = "NAME";
 
-            Prim_info[0] = false;
-            Uniq_info[0] = true;
+            Prim_info[1] = false;
+            Uniq_info[1] = true;
 
             data_table = "POS_VENDOR_MST";
 

@@ -11,9 +11,9 @@ namespace NetErpDll
         /// </summary>
         private void RUpdateTable()
         {
-            // Any exception from any block lands in the empty catch below. The remaining tables
-            // are not processed, and InventoryTableUpdate, createCommonProcedure and CreateView
-            // do not run. Nothing is reported to the caller.
+            // Any exception from any block lands in the catch below, which writes it to the error
+            // log. The remaining tables are not processed, and InventoryTableUpdate,
+            // createCommonProcedure and CreateView do not run.
             try
             {
                 // The four flag and default arrays are replaced with empty arrays before resizing,
@@ -510,8 +510,7 @@ namespace NetErpDll
                 Index_Name[1] = "POS_POS_MST_UNQ_INDX";
                 // The second index spans Property_ID and POS_DESC.
                 Indx_field_Name[1] = "Property_ID,POS_DESC";
-                // This line sets Uniq_info slot 0, so slot 1 keeps its earlier value.
-                Uniq_info[0] = true;
+                Uniq_info[1] = true;
                 data_table = "POS_POS_MST";
                 updateFile(data_table, num_field, Field_Name, Field_Type, Field_Size, Field_Not_Null, Allow_AutoIncrement, Allow_Default, Default_Value, No_of_Indexes, Index_Name, Indx_field_Name, Prim_info, Uniq_info);
 
@@ -825,8 +824,7 @@ namespace NetErpDll
                 System.Array.Resize(ref Prim_info, 2);
                 System.Array.Resize(ref Uniq_info, 2);
                 System.Array.Resize(ref Index_Name, 2);
-                // No_of_Indexes is 1 while two index slots are filled. The count passed is 1.
-                No_of_Indexes = 1;
+                No_of_Indexes = 2;
                 Index_Name[0] = "POS_TABLE_MST_INDX";
                 Indx_field_Name[0] = "ID";
                 Prim_info[0] = true;
@@ -914,9 +912,8 @@ namespace NetErpDll
                 Uniq_info[0] = true;
                 Index_Name[1] = "POS_FLOOR_MST_UNQ_INDX";
                 Indx_field_Name[1] = "POSID,FLOOR_DESC";
-                // Slot 0 is assigned again here, and slot 1's flags come from an earlier table.
-                Prim_info[0] = true;
-                Uniq_info[0] = true;
+                Prim_info[1] = false;
+                Uniq_info[1] = true;
                 data_table = "POS_Floor_MST";
                 updateFile(data_table, num_field, Field_Name, Field_Type, Field_Size, Field_Not_Null, Allow_AutoIncrement, Allow_Default, Default_Value, No_of_Indexes, Index_Name, Indx_field_Name, Prim_info, Uniq_info);
 
@@ -4380,7 +4377,7 @@ namespace NetErpDll
                 createCommonProcedure();
                 CreateView();
             }
-            catch (Exception excError) { }
+            catch (Exception excError) { writelog(System.DateTime.Now.ToString() + excError.Message); }
         }
         private void CreateView()
         {

@@ -29,7 +29,7 @@ namespace NetErpDll
             Array.Resize(ref Field_Not_Null, 17); Array.Resize(ref Allow_AutoIncrement, 17); Array.Resize(ref Allow_Default, 17); Array.Resize(ref Default_Value, 17);
             Field_Name[0] = "PropertyID"; Field_Type[0] = "dbInteger"; Field_Size[0] = 6;
             Field_Name[1] = "ID"; Field_Type[1] = "dbInteger"; Field_Size[1] = 12; Field_Not_Null[1] = true; Allow_AutoIncrement[1] = true; Field_Not_Null[1] = true;
-            Field_Name[2] = "Name"; Field_Type[2] = "dbText"; Field_Size[2] = 75; Field_Not_Null[1] = true;
+            Field_Name[2] = "Name"; Field_Type[2] = "dbText"; Field_Size[2] = 75; Field_Not_Null[2] = true;
             Field_Name[3] = "Phone"; Field_Type[3] = "dbText"; Field_Size[3] = 12;
             Field_Name[4] = "Email"; Field_Type[4] = "dbText"; Field_Size[4] = 50;
             Field_Name[5] = "Address_Line1"; Field_Type[5] = "dbText"; Field_Size[5] = 50;
@@ -217,7 +217,7 @@ namespace NetErpDll
             Array.Resize(ref Indx_field_Name, 2); Array.Resize(ref Prim_info, 2); Array.Resize(ref Uniq_info, 2); Array.Resize(ref Index_Name, 2);
             No_of_Indexes = 2;
             Index_Name[0] = "FO_ROOM_TYPE_INDX"; Indx_field_Name[0] = "ID"; Prim_info[0] = true; Uniq_info[0] = true;
-            Index_Name[1] = "FO_ROOM_TYPE_UNQ_INDX"; Indx_field_Name[1] = "Room_Type"; Prim_info[0] = false; Uniq_info[0] = true;
+            Index_Name[1] = "FO_ROOM_TYPE_UNQ_INDX"; Indx_field_Name[1] = "Room_Type"; Prim_info[1] = false; Uniq_info[1] = true;
             data_table = "FO_ROOM_TYPE_MST";
             this.updateFile(data_table, num_field, Field_Name, Field_Type, Field_Size, Field_Not_Null, Allow_AutoIncrement, Allow_Default, Default_Value,
                        No_of_Indexes, Index_Name, Indx_field_Name, Prim_info, Uniq_info);
@@ -269,7 +269,7 @@ namespace NetErpDll
             Array.Resize(ref Indx_field_Name, 2); Array.Resize(ref Prim_info, 2); Array.Resize(ref Uniq_info, 2); Array.Resize(ref Index_Name, 2);
             No_of_Indexes = 2;
             Index_Name[0] = "FO_TRANSACTION_HEAD_MST_INDX"; Indx_field_Name[0] = "Code"; Prim_info[0] = true; Uniq_info[0] = true;
-            Index_Name[1] = "FO_TRANSACTION_UNQ_HEAD_MST_INDX"; Indx_field_Name[1] = "Name"; Prim_info[0] = false; Uniq_info[0] = true;
+            Index_Name[1] = "FO_TRANSACTION_UNQ_HEAD_MST_INDX"; Indx_field_Name[1] = "Name"; Prim_info[1] = false; Uniq_info[1] = true;
             data_table = "FO_TRANSACTION_HEAD_MST";
             this.updateFile(data_table, num_field, Field_Name, Field_Type, Field_Size, Field_Not_Null, Allow_AutoIncrement, Allow_Default, Default_Value,
                        No_of_Indexes, Index_Name, Indx_field_Name, Prim_info, Uniq_info);
@@ -324,7 +324,7 @@ namespace NetErpDll
             Array.Resize(ref Indx_field_Name, 2); Array.Resize(ref Prim_info, 2); Array.Resize(ref Uniq_info, 2); Array.Resize(ref Index_Name, 2);
             No_of_Indexes = 2;
             Index_Name[0] = "FO_Agent_MST_INDX"; Indx_field_Name[0] = "Code"; Prim_info[0] = true; Uniq_info[0] = true;
-            Index_Name[1] = "FO_Agent_MST_UNQ_INDX"; Indx_field_Name[1] = "Name"; Prim_info[0] = false; Uniq_info[0] = true;
+            Index_Name[1] = "FO_Agent_MST_UNQ_INDX"; Indx_field_Name[1] = "Name"; Prim_info[1] = false; Uniq_info[1] = true;
             data_table = "FO_Agent_MST";
             this.updateFile(data_table, num_field, Field_Name, Field_Type, Field_Size, Field_Not_Null, Allow_AutoIncrement, Allow_Default, Default_Value,
                        No_of_Indexes, Index_Name, Indx_field_Name, Prim_info, Uniq_info);

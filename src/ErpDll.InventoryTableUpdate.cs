@@ -193,8 +193,8 @@ namespace NetErpDll
             Index_Name[1] = "POS_STORE_MST_UNQ_INDX";
             // The second index is on the store name.
             Indx_field_Name[1] = "S_NAME";
-            Prim_info[0] = false;
-            Uniq_info[0] = true;
+            Prim_info[1] = false;
+            Uniq_info[1] = true;
 
             data_table = "POS_STORE_MST";
             updateFile(data_table, num_field, Field_Name, Field_Type, Field_Size, Field_Not_Null, Allow_AutoIncrement, Allow_Default, Default_Value, No_of_Indexes, Index_Name, Indx_field_Name, Prim_info, Uniq_info);
@@ -255,8 +255,8 @@ namespace NetErpDll
             Index_Name[1] = "POS_INV_DEPT_UNQ_INDX";
             // The second index is on the department description.
             Indx_field_Name[1] = "D_DESC";
-            Prim_info[0] = false;
-            Uniq_info[0] = true;
+            Prim_info[1] = false;
+            Uniq_info[1] = true;
 
             data_table = "POS_INV_DEPT_MST";
             updateFile(data_table, num_field, Field_Name, Field_Type, Field_Size, Field_Not_Null, Allow_AutoIncrement, Allow_Default, Default_Value, No_of_Indexes, Index_Name, Indx_field_Name, Prim_info, Uniq_info);
@@ -323,8 +323,8 @@ namespace NetErpDll
             Index_Name[1] = "POS_INV_CAT_MST_UNQ_INDX";
             // The second index is on the category description.
             Indx_field_Name[1] = "CAT_DESC";
-            Prim_info[0] = false;
-            Uniq_info[0] = true;
+            Prim_info[1] = false;
+            Uniq_info[1] = true;
 
             data_table = "POS_INV_CAT_MST";
             updateFile(data_table, num_field, Field_Name, Field_Type, Field_Size, Field_Not_Null, Allow_AutoIncrement, Allow_Default, Default_Value, No_of_Indexes, Index_Name, Indx_field_Name, Prim_info, Uniq_info);
@@ -440,8 +440,8 @@ namespace NetErpDll
             Index_Name[1] = "POS_INV_ITEM_MST_UNQ_INDX";
             // The second index is on the item name.
             Indx_field_Name[1] = "NAME";
-            Prim_info[0] = false;
-            Uniq_info[0] = true;
+            Prim_info[1] = false;
+            Uniq_info[1] = true;
 
             data_table = "POS_INV_ITEM_MST";
             updateFile(data_table, num_field, Field_Name, Field_Type, Field_Size, Field_Not_Null, Allow_AutoIncrement, Allow_Default, Default_Value, No_of_Indexes, Index_Name, Indx_field_Name, Prim_info, Uniq_info);

@@ -44,7 +44,7 @@ namespace NetErpDll
             if (IsExist)
             {
                 if(BackEnd != "MYSQL")
-                 dropindex(Table_Name, No_of_Indexes, Indx_field_Name, Index_Name, Prim_info);
+                 dropindex(Table_Name, No_of_Indexes, Indx_field_Name, Index_Name, Prim_info, Uniq_info);
 
                 Table_Structure_UPD(Table_Name, No_of_Fields, Fields_Name, Fields_Type, Fields_Size, Fields_Allow_Zero_Length
                     , Fields_Type_As_AutoNumber, Fields_Default_TF, Fields_Default_Val);
@@ -188,10 +188,10 @@ namespace NetErpDll
             }
         }
         /// <summary>
-        /// Only primary keys are dropped as constraints. Every other entry is dropped with DROP
-        /// INDEX.
+        /// Primary and unique entries are dropped as the constraints that createindex makes of
+        /// them. Every other entry is dropped with DROP INDEX.
         /// </summary>
-        public void dropindex(string tablename, int noofindex, string[] indexfield, string[] indexname, bool[] Prim_info)
+        public void dropindex(string tablename, int noofindex, string[] indexfield, string[] indexname, bool[] Prim_info, bool[] Uniq_info)
         {
             string idxfield = "";
             for (int i = 0; i < indexfield.Length; i++)
@@ -206,7 +206,7 @@ namespace NetErpDll
             // not stop the rest.
             for (int k = 0; k <= noofindex - 1; k++)
             {
-                if (Prim_info[k] == true)
+                if (Prim_info[k] == true || Uniq_info[k] == true)
                 {
                     idxfield = "Alter table " + tablename + " drop constraint " + indexname[k];
                     ExecuteNon(idxfield);

@@ -244,10 +244,11 @@ namespace SqlServerStandIn
             DbObject table = Find(tableName, "U", "TT");
             DbObject constraint = Find(index, "PK", "UQ");
             if (constraint != null && constraint.Parent != table) constraint = null;
-            if (table == null || !table.Indexes.ContainsKey(index) || (constraint != null && constraint.XType == "PK"))
+            if (table == null || !table.Indexes.ContainsKey(index))
                 return Outcome.Error(3701, "Cannot drop the index '" + CleanName(tableName) + "." + index + "', because it does not exist or you do not have permission.");
+            if (constraint != null)
+                return Outcome.Error(3723, "An explicit DROP INDEX is not allowed on index '" + table.Name + "." + index + "'. It is being used for " + (constraint.XType == "PK" ? "PRIMARY KEY" : "UNIQUE KEY") + " constraint enforcement.");
             table.Indexes.Remove(index);
-            if (constraint != null) objects.Remove(index);
             return Done();
         }
 

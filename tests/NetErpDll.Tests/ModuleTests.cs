@@ -70,6 +70,14 @@ namespace NetErpDll.Tests
             return Values("select xtype from sysobjects").Count(x => x == xtype);
         }
 
+        /// <summary>Checks that each pair names the table's primary key and then a unique constraint.</summary>
+        void KeyedAndUnique(params string[] names)
+        {
+            DataTable rows = erp.GetDataSet("select name, xtype from sysobjects").Tables[0];
+            for (int i = 0; i < names.Length; i++)
+                Assert.Equal(i % 2 == 0 ? "PK" : "UQ", rows.Rows.Cast<DataRow>().Single(r => (string)r["name"] == names[i])["xtype"]);
+        }
+
         string Nullable(string table, string column)
         {
             DataTable rows = erp.GetDataSet("select TABLE_NAME, COLUMN_NAME, IS_NULLABLE from information_schema.columns").Tables[0];
@@ -83,6 +91,7 @@ namespace NetErpDll.Tests
             Assert.Equal(17, Columns("FO_Company_Master").Length);
             Assert.True(Exists("FO_Company_Master_INDX"));
             Assert.True(Exists("FO_Company_Master_UNQ_INDX"));
+            KeyedAndUnique("POS_ONLINE_MST_Indx", "POS_ONLINE_MST_UNQ_INDX", "POS_TAXCODE_INDX", "POS_TAXCODE_UNQ_INDX");
             Assert.True(TypeExists("POS_TMP_ITEM_Type"));
             Assert.False(Exists("TTPOS_TMP_ITEM_Type"));
             Assert.True(Exists("OrderNo"));
@@ -115,6 +124,8 @@ namespace NetErpDll.Tests
             Assert.True(Exists("FO_Company_Master"));
             Assert.True(Exists("POS_STORE_MST"));
             Assert.True(Exists("GRSAVENEW"));
+            KeyedAndUnique("POS_STORE_MST_INDX", "POS_STORE_MST_UNQ_INDX", "POS_INV_DEPT_MST_INDX", "POS_INV_DEPT_UNQ_INDX",
+                "POS_INV_CAT_MST_INDX", "POS_INV_CAT_MST_UNQ_INDX", "POS_INV_ITEM_MST_INDX", "POS_INV_ITEM_MST_UNQ_INDX");
         }
 
         [Fact]
@@ -132,6 +143,8 @@ namespace NetErpDll.Tests
             UpdateWithoutErrors("FO");
             Assert.True(Exists("FO_ROOM_MST"));
             Assert.True(Exists("Checkin"));
+            KeyedAndUnique("FO_ROOM_TYPE_INDX", "FO_ROOM_TYPE_UNQ_INDX", "FO_TRANSACTION_HEAD_MST_INDX", "FO_TRANSACTION_UNQ_HEAD_MST_INDX",
+                "FO_Agent_MST_INDX", "FO_Agent_MST_UNQ_INDX");
         }
 
         [Fact]
@@ -210,7 +223,8 @@ namespace NetErpDll.Tests
             erp.updateFile("T_Item", 1, names, types, sizes, notNull, none, none, defaults, 3, indexNames, indexFields, primary, unique);
             Assert.True(Exists("T_PK"));
             Assert.True(Exists("T_UQ"));
-            erp.dropindex("T_Item", 3, indexFields, indexNames, primary);
+            // T_UQ is a unique constraint, which SQL Server refuses to drop with DROP INDEX.
+            erp.dropindex("T_Item", 3, indexFields, indexNames, primary, unique);
             Assert.False(Exists("T_PK"));
             Assert.False(Exists("T_UQ"));
             // The plain index was dropped too, so making it again does not fail.
