@@ -61,11 +61,11 @@ namespace NetErpDll
                 qry += "     set @cnt=0 \n";
                 qry += "     set @alp='' \n";
                 qry += "     set @nim='' \n";
-                // The scan stops at the first character, counting from the right, that ISNUMERIC
-                // rejects. Everything to the left of it is kept unchanged as the prefix.
+                // The scan stops at the first character, counting from the right, that is not a
+                // digit 0-9. Everything to the left of it is kept unchanged as the prefix.
                 qry += "     while @cnt < len(@no) \n";
                 qry += "         begin \n";
-                qry += "             if ISNUMERIC(substring(@no,len(@no)-@cnt,1))=1 \n";
+                qry += "             if substring(@no,len(@no)-@cnt,1) like '[0-9]' \n";
                 qry += "                 set @alp=@alp+substring(@no,len(@no)-@cnt,1) \n";
                 qry += "             Else \n";
                 qry += "                 Break \n";
@@ -108,7 +108,7 @@ namespace NetErpDll
                 qry += "     set @revno=REVERSE(@no) \n";
                 qry += "     while @cnt < len(@revno) \n";
                 qry += "         begin \n";
-                qry += "             if ISNUMERIC(substring(@no,len(@no)-@cnt,1))=0 \n";
+                qry += "             if substring(@no,len(@no)-@cnt,1) not like '[0-9]' \n";
                 qry += "                 Break \n";
                 qry += "             Else \n";
                 qry += "                 set @alp=@alp+substring(@no,len(@no)-@cnt,1) \n";
@@ -394,7 +394,7 @@ namespace NetErpDll
                 qry += "                                   set @taxbale=((@dblItemamt * @base / 100) + @retval) ;\n";
                 qry += "                                   set @retval = ((@dblItemamt * @base / 100) + @retval) * @Factor / 100; \n";
                 qry += "                             ElseIf (@CalCulateOn = 'S') then \n";
-                qry += "                                   set @taxbale=((@dblItemamt * @base / 100) + @retval); \n";
+                qry += "                                   set @taxbale=((@dblItemamt + @retval) * @base / 100); \n";
                 qry += "                                   set @retval = (((@dblItemamt + @retval) * @base / 100)) * @Factor / 100; \n";
                 qry += "                             Else \n";
                 qry += "                                   set @taxbale=@retval; \n";
@@ -494,7 +494,7 @@ namespace NetErpDll
                 qry += "                                 End \n";
                 qry += "                               Else If (@CalCulateOn = 'S') \n";
                 qry += "                                 begin \n";
-                qry += "                                   set @taxbale=((@dblItemamt * @base / 100) + @retval) \n";
+                qry += "                                   set @taxbale=((@dblItemamt + @retval) * @base / 100) \n";
                 qry += "                                   set @retval = (((@dblItemamt + @retval) * @base / 100)) * @Factor / 100 \n";
                 qry += "                                 End \n";
                 qry += "                               Else \n";
@@ -652,10 +652,10 @@ namespace NetErpDll
                 qry += " Declare @refNo nvarchar(20) \n";
                 qry += " declare @dtt datetime \n";
                 qry += " set @dtt=(select getdate()) \n";
-                qry += " begin tran \n";
+                qry += " set xact_abort on begin tran \n";
                 // POS_Config is read as one row. The subquery fails if the table holds more than
                 // one, and the update below writes the new number to every row.
-                qry += " set @refNo =(select DAY_REFNO from POS_Config) \n";
+                qry += " set @refNo =(select DAY_REFNO from POS_Config with (updlock)) \n";
                 qry += " if(@Flg='R') \n";
                 qry += "   insert into POS_EXP_Trn(PropertyID,Ref_No,DT,Head,Rec,Pay,Flag,Remark,Time,UID)values(@prid,@refNo,@dt,@Head,@Amt,0,@Flg,@remark,GETDATE(),@uid) \n";
                 qry += " else \n";
@@ -666,8 +666,8 @@ namespace NetErpDll
                 // 'EXP0041' is used and 'EXP0042' is stored.
                 qry += " set @refNo = (select dbo.OrderNo(@refNo)) \n";
                 qry += " update POS_Config set DAY_REFNO=@refNo \n";
-                // @@ERROR is reset by every statement, so this test sees only the outcome of the
-                // update just before it. A statement added in between would change what is tested.
+                // With xact_abort on, any statement that fails rolls the whole transaction back
+                // and ends the procedure, so the commit below is reached only when all succeeded.
                 qry += " IF (@@ERROR = 0) \n";
                 qry += "     commit tran \n";
                 qry += " Else \n";
@@ -683,10 +683,10 @@ namespace NetErpDll
             qry += " as  \n";
             qry += " Declare @refNo nvarchar(20) \n";
             qry += " Declare @tmpguestid nvarchar(20) \n";
-            qry += " begin tran \n";
+            qry += " set xact_abort on begin tran \n";
             qry += " declare @dtt datetime \n";
             qry += " set @dtt=(select getdate()) \n";
-            qry += " set @refNo =(select Guest_Receipt from POS_Config) \n";
+            qry += " set @refNo =(select Guest_Receipt from POS_Config with (updlock)) \n";
             // A phone that matches more than one 'D' guest makes this subquery fail.
             qry += "       set @tmpguestid= (select ID from POS_GUEST where Phone=@guestphone and Flag='D') \n";
             qry += "       if @tmpguestid is null \n";
@@ -718,7 +718,7 @@ namespace NetErpDll
             qry += " WITH ENCRYPTION \n";
             qry += " as  \n";
             qry += " Declare @tmpguestid nvarchar(20) \n";
-            qry += " begin tran \n";
+            qry += " set xact_abort on begin tran \n";
             qry += " declare @dtt datetime \n";
             qry += " set @dtt=(select getdate()) \n";
             qry += "       set @tmpguestid= (select ID from POS_GUEST where Phone=@guestphone and Flag='D') \n";

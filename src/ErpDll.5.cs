@@ -87,7 +87,7 @@ namespace NetErpDll
                 b += " declare @disc float \n";
                 // The transaction is opened before the counter is read. This keeps the number
                 // read, the rows written under it and the counter update in one unit of work.
-                b += " begin tran \n";
+                b += " set xact_abort on begin tran \n";
                 b += " set @ORDNO='' \n";
                 b += " set @TotAmt=0 \n";
                 b += " declare @DiscAmt float \n";
@@ -155,7 +155,7 @@ namespace NetErpDll
                 b += "   set @ORDNO=@ERefNo \n";
                 b += " else \n";
                 // The counter here is looked up by store and type only, without a property filter.
-                b += "   set @ORDNO =(select REF_NO from POS_INV_REF where S_CODE =@Store  and TRN_TYPE='SR') \n";
+                b += "   set @ORDNO =(select REF_NO from POS_INV_REF with (updlock) where S_CODE =@Store  and TRN_TYPE='SR') \n";
                 b += "while @@fetch_status = 0 \n";
                 b += "begin \n";
                 b += "declare @tmpbatch nvarchar(20) \n";
@@ -170,7 +170,7 @@ namespace NetErpDll
                 b += "set @TotAmt = @TotAmt + (@QOHEFF * @QOHRATE) - (@QOHEFF * @QOHRATE * @disc / 100) \n";
                 // QTY and RATE are stored in the main unit. BAL_QTY keeps the quantity as entered
                 // and SAL_RATE the rate as entered.
-                b += "insert into POS_INV_ITEM_TRN(Property_ID, DT, REF_NO, S_CODE, SNO, CODE, QTY, RATE, AMOUNT, TAXID, REMARK, TRN_TYPE, UOM, STS, BAL_QTY, BATCH_NO, DISC, SAL_RATE, Taxes)VALUES(@propertyid, @dt, @ORDNO, @Store, @SN, @itemcode, @QOHEFF, @QOHRATE, @QOHRATE, @taxstru, @ItemRem, 'SR', @UOM, 'B', @qty, '', @Disc, @rate, @ItemTax) \n";
+                b += "insert into POS_INV_ITEM_TRN(Property_ID, DT, REF_NO, S_CODE, SNO, CODE, QTY, RATE, AMOUNT, TAXID, REMARK, TRN_TYPE, UOM, STS, BAL_QTY, BATCH_NO, DISC, SAL_RATE, Taxes)VALUES(@propertyid, @dt, @ORDNO, @Store, @SN, @itemcode, @QOHEFF, @QOHRATE, @ActRate, @taxstru, @ItemRem, 'SR', @UOM, 'B', @qty, '', @Disc, @rate, @ItemTax) \n";
                 b += "set @SN = @SN + 1 \n";
                 // This is an UPDATE only, so an item with no QOH row for this store and property
                 // is not reduced.
@@ -271,7 +271,7 @@ namespace NetErpDll
                 b += " Declare @PUR_UOM int \n";
                 b += " Declare @QOHEFF float \n";
                 b += " Declare @QOHRATE float \n";
-                b += " begin tran \n";
+                b += " set xact_abort on begin tran \n";
                 b += " set @ORDNO='' \n";
                 b += " set @disc=0 \n";
                 b += " set @totDisc=0 \n";
@@ -287,7 +287,7 @@ namespace NetErpDll
                 b += "   set @ORDNO =@ERefNo \n";
                 b += " else \n";
                 // New orders take the number stored for this property, store and type.
-                b += "   set @ORDNO =(select REF_NO from POS_INV_REF where Property_ID=@propertyid and S_CODE =@Store  and TRN_TYPE='PO') \n";
+                b += "   set @ORDNO =(select REF_NO from POS_INV_REF with (updlock) where Property_ID=@propertyid and S_CODE =@Store  and TRN_TYPE='PO') \n";
                 b += " declare item  cursor for select  ITEMID,ITEM_QTY,ITEM_RATE,taxid,Remark,Extra1,DISC  from @tmpitem\n";
                 b += " open item \n";
                 b += " SET @SN=1 \n";
@@ -378,7 +378,7 @@ namespace NetErpDll
                 b += " Declare @PUR_UOM int \n";
                 b += " Declare @QOHEFF float \n";
                 b += " Declare @QOHRATE float \n";
-                b += " begin tran \n";
+                b += " set xact_abort on begin tran \n";
                 b += " set @ORDNO='' \n";
                 b += " set @disc=0 \n";
                 b += " set @totDisc=0 \n";
@@ -393,7 +393,7 @@ namespace NetErpDll
                 b += "   set @ORDNO =@ERefNo \n";
                 b += " else \n";
                 // New documents take the 'PI' counter for this property and store.
-                b += "   set @ORDNO =(select REF_NO from POS_INV_REF where Property_ID=@propertyid and S_CODE =@Store  and TRN_TYPE='PI') \n";
+                b += "   set @ORDNO =(select REF_NO from POS_INV_REF with (updlock) where Property_ID=@propertyid and S_CODE =@Store  and TRN_TYPE='PI') \n";
                 b += " declare item  cursor for select  ITEMID,ITEM_QTY,ITEM_RATE,taxid,Remark,Extra1,DISC  from @tmpitem\n";
                 b += " open item \n";
                 b += " SET @SN=1 \n";
@@ -467,12 +467,12 @@ namespace NetErpDll
                 b += " DECLARE @SubItem nvarchar(1) \n";
                 b += " DECLARE @IssueQty float,@issuePropetyId int,@issdt datetime,@issueItemCode nvarchar(20),@issueRefNo nvarchar(10),@IssueSn int,@issueRat float,@issueTrnType nvarchar(2),@issueUom nvarchar(6) \n";
                 b += " Declare @Uom nvarchar(20) \n";
-                b += " begin tran \n";
+                b += " set xact_abort on begin tran \n";
                 b += " set @ORDNO='' \n";
                 b += " set @subitem='0' \n";
                 // The number is read unconditionally, because this procedure only creates
                 // documents.
-                b += " set @ORDNO =(select REF_NO from POS_INV_REF where Property_ID=@propertyid and S_CODE =@Store  and TRN_TYPE='MS') \n";
+                b += " set @ORDNO =(select REF_NO from POS_INV_REF with (updlock) where Property_ID=@propertyid and S_CODE =@Store  and TRN_TYPE='MS') \n";
                 b += " declare item  cursor \n";
                 b += " for \n";
                 b += " (select  ITEMID,ITEM_QTY,Remark,EXTRA1,ITEM_RATE from @tmpitem) \n";
@@ -543,7 +543,7 @@ namespace NetErpDll
                 b += " DECLARE @QOHEFF float \n";
                 b += " DECLARE @QOHRATE float \n";
                 b += " Declare @IndentApproval bit \n";
-                b += " begin tran \n";
+                b += " set xact_abort on begin tran \n";
                 b += " set @totamt =0 \n";
                 // The config value is read with a scalar subquery. That subquery raises an error
                 // if POS_Config holds more than one row and gives NULL if it holds none.
@@ -564,7 +564,7 @@ namespace NetErpDll
                 b += " if @EFLAG='E' \n";
                 b += "       set @ORDNO=@ERefNo \n";
                 b += " else \n";
-                b += "       set @ORDNO =(select REF_NO from POS_INV_REF where Property_ID=@propertyid and S_CODE =@Store  and TRN_TYPE='IN') \n";
+                b += "       set @ORDNO =(select REF_NO from POS_INV_REF with (updlock) where Property_ID=@propertyid and S_CODE =@Store  and TRN_TYPE='IN') \n";
                 b += " while @@fetch_status =0 \n";
                 b += " begin \n";
                 // The header total uses the quantity and rate as entered. Example: 5 × 12 = 60.
@@ -625,7 +625,7 @@ namespace NetErpDll
                 b += " Declare @PUR_UOM nvarchar(20) \n";
                 b += " DECLARE @QOHEFF float \n";
                 b += " DECLARE @QOHRATE float \n";
-                b += " begin tran \n";
+                b += " set xact_abort on begin tran \n";
                 b += " set @totamt =0 \n";
                 b += " set @IndentApproval=(select Indent_Approval from POS_Config) \n";
                 b += " set @ORDNO='' \n";
@@ -695,7 +695,7 @@ namespace NetErpDll
                 b += " Declare @Uom nvarchar(20) \n";
                 b += " declare @TotAmt float \n";
                 b += " declare @disc float \n";
-                b += " begin tran \n";
+                b += " set xact_abort on begin tran \n";
                 b += " set @ORDNO='' \n";
                 b += " set @TotAmt=0 \n";
                 b += " declare @DiscAmt float \n";
@@ -754,7 +754,7 @@ namespace NetErpDll
                 b += " fetch next from item into @itemcode,@qty,@rate,@taxstru,@ItemRem,@Uom,@disc \n";
                 // Only 'N' reads the counter; every other @EFLAG saves under @ERefNo.
                 b += " if @EFLAG='N' \n";
-                b += "   set @ORDNO =(select REF_NO from POS_INV_REF where S_CODE =@Store  and TRN_TYPE='SP' and Property_ID=@propertyid) \n";
+                b += "   set @ORDNO =(select REF_NO from POS_INV_REF with (updlock) where S_CODE =@Store  and TRN_TYPE='SP' and Property_ID=@propertyid) \n";
                 b += " else \n";
                 b += "   set @ORDNO =@ERefNo \n";
                 b += " while @@fetch_status =0 \n";
@@ -912,7 +912,7 @@ namespace NetErpDll
                 b += " Declare @Uom nvarchar(20) \n";
                 b += " declare @TotAmt float \n";
                 b += " declare @disc float \n";
-                b += " begin tran \n";
+                b += " set xact_abort on begin tran \n";
                 b += " set @ORDNO='' \n";
                 b += " set @TotAmt=0 \n";
                 b += " declare @DiscAmt float \n";
@@ -968,7 +968,7 @@ namespace NetErpDll
                 b += " fetch next from item into @itemcode,@qty,@rate,@taxstru,@ItemRem,@Uom,@disc \n";
                 b += " if @EFLAG='N' \n";
                 // Only 'N' reads the 'GR' counter; any other flag reuses @ERefNo.
-                b += "   set @ORDNO =(select REF_NO from POS_INV_REF where S_CODE =@Store  and TRN_TYPE='GR' and Property_ID=@propertyid) \n";
+                b += "   set @ORDNO =(select REF_NO from POS_INV_REF with (updlock) where S_CODE =@Store  and TRN_TYPE='GR' and Property_ID=@propertyid) \n";
                 b += " else \n";
                 b += "   set @ORDNO =@ERefNo \n";
                 b += " while @@fetch_status =0 \n";
@@ -1109,7 +1109,7 @@ namespace NetErpDll
                 b += " Declare @Uom nvarchar(20) \n";
                 b += " declare @TotAmt float \n";
                 b += " declare @disc float \n";
-                b += " begin tran \n";
+                b += " set xact_abort on begin tran \n";
                 b += " set @ORDNO='' \n";
                 b += " set @TotAmt=0 \n";
                 b += " declare @DiscAmt float \n";
@@ -1149,7 +1149,7 @@ namespace NetErpDll
                 b += " fetch next from item into @itemcode,@qty,@rate,@taxstru,@ItemRem,@Uom,@disc \n";
                 b += " if @EFLAG='N' \n";
                 // New bills take the 'GB' counter for this store and property.
-                b += "   set @ORDNO =(select REF_NO from POS_INV_REF where S_CODE =@Store  and TRN_TYPE='GB' and Property_ID=@propertyid) \n";
+                b += "   set @ORDNO =(select REF_NO from POS_INV_REF with (updlock) where S_CODE =@Store  and TRN_TYPE='GB' and Property_ID=@propertyid) \n";
                 b += " else \n";
                 b += "   set @ORDNO =@ERefNo \n";
                 b += " while @@fetch_status =0 \n";
@@ -1160,7 +1160,7 @@ namespace NetErpDll
                 b += "     set @QOHRATE=(Select dbo.Rate_Conversion(@UOM,@PUR_UOM,@rate)) \n";
                 b += "     set @ActRate = @QOHEFF * @QOHRATE  \n";
                 b += "     set @TotAmt=@TotAmt+(@QOHEFF * @QOHRATE) -(@QOHEFF * @QOHRATE*@disc/100) \n";
-                b += "     insert into POS_INV_ITEM_TRN(Property_ID,DT,REF_NO,S_CODE,SNO,CODE,QTY,RATE,AMOUNT,TAXID,REMARK,TRN_TYPE,UOM,STS,BAL_QTY,BATCH_NO,DISC,SAL_RATE,Taxes)VALUES(@propertyid,@dt,@ORDNO,@Store,@SN,@itemcode,@QOHEFF,@QOHRATE,@ActRate,@taxstru,@ItemRem,'GR',@UOM,'B',@qty,'',@Disc,@rate,@ItemTax) \n";
+                b += "     insert into POS_INV_ITEM_TRN(Property_ID,DT,REF_NO,S_CODE,SNO,CODE,QTY,RATE,AMOUNT,TAXID,REMARK,TRN_TYPE,UOM,STS,BAL_QTY,BATCH_NO,DISC,SAL_RATE,Taxes)VALUES(@propertyid,@dt,@ORDNO,@Store,@SN,@itemcode,@QOHEFF,@QOHRATE,@ActRate,@taxstru,@ItemRem,'GB',@UOM,'B',@qty,'',@Disc,@rate,@ItemTax) \n";
                 b += "     set @SN=@SN+1 \n";
                 b += "     fetch next from item into @itemcode,@qty,@rate,@taxstru,@ItemRem,@Uom,@disc \n";
                 b += " End \n";
@@ -1276,15 +1276,16 @@ namespace NetErpDll
                 b += " declare @SubItem int \n";
                 b += " DECLARE @IssueQty float,@issuePropetyId int,@issdt datetime,@issueItemCode nvarchar(20),@issueRefNo nvarchar(10),@IssueSn int,@issueRat float,@issueTrnType nvarchar(2),@issueUom nvarchar(6) \n";
                 b += " Declare @Uom nvarchar(20) \n";
-                b += " begin tran \n";
+                b += " set xact_abort on begin tran \n";
                 b += " set @ORDNO='' \n";
                 b += " if @EFLAG='E' \n";
                 b += " Begin \n";
                 b += " declare item  cursor \n";
                 b += " for \n";
-                // This edit cursor matches only REF_NO and 'TE'. It fetches S_CODE into the local
-                // @store, so the QOH restore below uses the store each row was saved under.
-                b += " (select  CODE,QTY,UOM,Batch_No,SNO,Rate,Disc,S_CODE,REC_REFNO from POS_INV_ITEM_TRN where REF_NO=@ERefNo and TRN_TYPE='TE') \n";
+                // This edit cursor matches only REF_NO and the source rows' 'ST'. It fetches S_CODE
+                // into the local @store, so the QOH restore below uses the store each row was
+                // saved under.
+                b += " (select  CODE,QTY,UOM,Batch_No,SNO,Rate,Disc,S_CODE,REC_REFNO from POS_INV_ITEM_TRN where REF_NO=@ERefNo and TRN_TYPE='ST') \n";
                 b += " open item \n";
                 b += " SET @SN=1 \n";
                 b += " fetch next from item into @itemcode,@qty,@Uom,@Batch_No,@SN,@rate,@disc,@Store,@RecRefNo \n";
@@ -1328,7 +1329,7 @@ namespace NetErpDll
                 b += "   set @ORDNO =@ERefNo \n";
                 b += " else \n";
                 // New transfers take their number from the source property and store.
-                b += "   set @ORDNO =(select REF_NO from POS_INV_REF where Property_ID=@fromproperty and S_CODE =@fromStore  and TRN_TYPE='ST') \n";
+                b += "   set @ORDNO =(select REF_NO from POS_INV_REF with (updlock) where Property_ID=@fromproperty and S_CODE =@fromStore  and TRN_TYPE='ST') \n";
                 b += " while @@fetch_status =0 \n";
                 b += "   begin \n";
                 b += "     set @PUR_UOM=(select Main_Unit from POS_INV_ITEM_MST where ID=@itemcode)\n";
@@ -1399,7 +1400,7 @@ namespace NetErpDll
                 b += " declare @ErMessage nvarchar(50) \n";
                 b += " declare @RecRefNo nvarchar(10) \n";
                 b += " declare @SubItem int \n";
-                b += " begin tran \n";
+                b += " set xact_abort on begin tran \n";
                 b += " set @TotAmt=0 \n";
                 b += " set @ORDNO='' \n";
                 b += " set @BatchNo='' \n";
@@ -1453,14 +1454,14 @@ namespace NetErpDll
                 b += "   set @ORDNO=@ERefNo \n";
                 b += " else \n";
                 // New entries take the 'SW' counter for this property and store.
-                b += "   set @ORDNO =(select REF_NO from POS_INV_REF where Property_ID=@propertyid and S_CODE =@Store  and TRN_TYPE='SW') \n";
+                b += "   set @ORDNO =(select REF_NO from POS_INV_REF with (updlock) where Property_ID=@propertyid and S_CODE =@Store  and TRN_TYPE='SW') \n";
                 b += " while @@fetch_status =0 \n";
                 b += "   begin \n";
                 b += "     set @PUR_UOM=(select Main_Unit from POS_INV_ITEM_MST where ID=@itemcode)\n";
                 b += "     set @QOHEFF =(Select dbo.UOM_CONVERSION(@UOM,@PUR_UOM,@qty)) \n";
                 b += "     set @QOHRATE=(Select dbo.Rate_Conversion(@UOM,@PUR_UOM,@rate)) \n";
                 b += "     set @BalQty = @QOHRATE*@QOHEFF \n";
-                b += "     insert into POS_INV_ITEM_TRN(Property_ID,DT,REF_NO,S_CODE,SNO,CODE,QTY,RATE,AMOUNT,TAXID,REMARK,TRN_TYPE,UOM,BAL_QTY,STS,Rec_RefNo,BATCH_NO,DISC)VALUES(@propertyid,@dt,@ORDNO,@store,@SN,@itemcode,@QOHEFF,@QOHEFF,@BalQty,'',@ItemRem,'SW',@UOM,@Qty,'P',@issueRefNo,@BatchNo,0) \n";
+                b += "     insert into POS_INV_ITEM_TRN(Property_ID,DT,REF_NO,S_CODE,SNO,CODE,QTY,RATE,AMOUNT,TAXID,REMARK,TRN_TYPE,UOM,BAL_QTY,STS,Rec_RefNo,BATCH_NO,DISC)VALUES(@propertyid,@dt,@ORDNO,@store,@SN,@itemcode,@QOHEFF,@QOHRATE,@BalQty,'',@ItemRem,'SW',@UOM,@Qty,'P',@issueRefNo,@BatchNo,0) \n";
                 b += "     fetch next from item into @itemcode,@qty,@rate,@taxstru,@ItemRem,@Uom \n";
                 b += "   End \n";
                 b += " insert into POS_INV_BILL_TRN(PROPERTY_ID,S_CODE,DT,REF_NO,REMARK,UID,TRN_TYPE,VENDORID,Supp_Refno,Time,Amount,Tax,Discount,cgst,sgst,igst,freight,vat,Status)VALUES(@propertyid,@Store,@DT,@ORDNO,@remark,@uid,'SW','','',GetDate(),@TotAmt,0,0,0,0,0,0,0,'B') \n";
@@ -1515,16 +1516,14 @@ namespace NetErpDll
                 b += " declare @RecRefNo nvarchar(10) \n";
                 b += " DECLARE @IssueQty float,@issuePropetyId int,@issdt datetime,@issueItemCode nvarchar(20),@issueRefNo nvarchar(10),@IssueSn int,@issueRat float,@issueTrnType nvarchar(2),@issueUom nvarchar(6) \n";
                 b += " Declare @Uom nvarchar(20) \n";
-                b += " begin tran \n";
+                b += " set xact_abort on begin tran \n";
                 b += " set @ORDNO='' \n";
                 b += " if @EFLAG='E' \n";
                 b += " Begin \n";
                 b += " declare item  cursor \n";
                 b += " for \n";
-                // This edit cursor matches REF_NO alone, with no type, store or property filter.
-                // Fetching S_CODE into @Store replaces the parameter value, so every later
-                // statement uses the store of the last row read.
-                b += " (select  CODE,QTY,UOM,Batch_No,SNO,Rate,Disc,S_CODE,REC_REFNO  from POS_INV_ITEM_TRN where REF_NO=@ERefNo) \n";
+                // This edit cursor matches the entry's own 'CO' lines of this store and property.
+                b += " (select  CODE,QTY,UOM,Batch_No,SNO,Rate,Disc,S_CODE,REC_REFNO  from POS_INV_ITEM_TRN where REF_NO=@ERefNo and TRN_TYPE='CO' and S_CODE=@Store and Property_ID=@propertyid) \n";
                 b += " open item \n";
                 b += " SET @SN=1 \n";
                 b += " fetch next from item into @itemcode,@qty,@Uom,@Batch_No,@SN,@rate,@disc,@Store,@RecRefNo \n";
@@ -1549,12 +1548,13 @@ namespace NetErpDll
                 b += " (select  ITEMID,ITEM_QTY,ITEM_RATE,Remark,Extra1 from @tmpitem ) \n";
                 b += " open item \n";
                 b += " SET @SN=1 \n";
+                b += " set @TotAmt=0 \n";
                 b += " fetch next from item into @itemcode,@qty,@rate,@ItemRem,@Uom \n";
                 b += " if @EFLAG='E' \n";
                 b += "   set @ORDNO =@ERefNo \n";
                 b += " else \n";
                 // New entries take the 'CO' counter for this store and property.
-                b += "   set @ORDNO =(select REF_NO from POS_INV_REF where S_CODE =@Store  and TRN_TYPE='CO' and Property_ID=@propertyid) \n";
+                b += "   set @ORDNO =(select REF_NO from POS_INV_REF with (updlock) where S_CODE =@Store  and TRN_TYPE='CO' and Property_ID=@propertyid) \n";
                 b += " while @@fetch_status =0 \n";
                 b += "   begin \n";
                 b += "     set @PUR_UOM=(select Main_Unit from POS_INV_ITEM_MST where ID=@itemcode)\n";
@@ -1564,7 +1564,7 @@ namespace NetErpDll
                 b += "     set @TotAmt=@TotAmt+@QOHEFF*@QOHRATE \n";
                 b += "     insert into POS_INV_ITEM_TRN(Property_ID,DT,REF_NO,S_CODE,SNO,CODE,QTY,RATE,AMOUNT,TAXID,REMARK,TRN_TYPE,UOM,BAL_QTY,Rec_RefNo,BATCH_No,DISC,STS,taxes)VALUES(@propertyid,@dt,@ORDNO,@store,@SN,@itemcode,@QOHEFF,@QOHRATE,@BalQty,'',@ItemRem,'CO',@UOM,@qty,@issueRefNo,@BatchNo,0,'P',0) \n";
                 // Consumption lowers stock by the converted quantity.
-                b += "     update POS_INV_ITEM_QOH set QOH=QOH-@QOHEFF,QOHAMT=QOHAMT-@issueqty*@issuerat where S_Code=@store and ID=@itemcode  and Property_ID= @propertyid \n";
+                b += "     update POS_INV_ITEM_QOH set QOH=QOH-@QOHEFF,QOHAMT=QOHAMT-@QOHEFF*@QOHRATE where S_Code=@store and ID=@itemcode  and Property_ID= @propertyid \n";
                 b += "               set @SN=@SN+1 \n";
                 b += "     fetch next from item into @itemcode,@qty,@rate,@ItemRem,@Uom \n";
                 b += "   End \n";
@@ -1618,13 +1618,13 @@ namespace NetErpDll
                 b += " declare @RecRefNo nvarchar(10) \n";
                 b += " DECLARE @IssueQty float,@issuePropetyId int,@issdt datetime,@issueItemCode nvarchar(20),@issueRefNo nvarchar(10),@IssueSn int,@issueRat float,@issueTrnType nvarchar(2),@issueUom nvarchar(6) \n";
                 b += " Declare @Uom nvarchar(20) \n";
-                b += " begin tran \n";
+                b += " set xact_abort on begin tran \n";
                 b += " set @ORDNO='' \n";
                 b += " if @EFLAG='E' \n";
                 b += " Begin \n";
                 b += " declare item  cursor \n";
                 b += " for \n";
-                b += " (select  CODE,QTY,UOM,Batch_No,SNO,Rate,Disc,S_CODE,REC_REFNO  from POS_INV_ITEM_TRN where REF_NO=@ERefNo) \n";
+                b += " (select  CODE,QTY,UOM,Batch_No,SNO,Rate,Disc,S_CODE,REC_REFNO  from POS_INV_ITEM_TRN where REF_NO=@ERefNo and TRN_TYPE='CO' and S_CODE=@Store and Property_ID=@propertyid) \n";
                 b += " open item \n";
                 b += " SET @SN=1 \n";
                 b += " fetch next from item into @itemcode,@qty,@Uom,@Batch_No,@SN,@rate,@disc,@Store,@RecRefNo \n";
@@ -1647,11 +1647,12 @@ namespace NetErpDll
                 b += " (select  ITEMID,ITEM_QTY,ITEM_RATE,Remark,Extra1 from @tmpitem ) \n";
                 b += " open item \n";
                 b += " SET @SN=1 \n";
+                b += " set @TotAmt=0 \n";
                 b += " fetch next from item into @itemcode,@qty,@rate,@ItemRem,@Uom \n";
                 b += " if @EFLAG='E' \n";
                 b += "   set @ORDNO =@ERefNo \n";
                 b += " else \n";
-                b += "   set @ORDNO =(select REF_NO from POS_INV_REF where S_CODE =@Store  and TRN_TYPE='CO' and Property_ID=@propertyid) \n";
+                b += "   set @ORDNO =(select REF_NO from POS_INV_REF with (updlock) where S_CODE =@Store  and TRN_TYPE='CO' and Property_ID=@propertyid) \n";
                 b += " while @@fetch_status =0 \n";
                 b += "   begin \n";
                 b += "     set @PUR_UOM=(select Main_Unit from POS_INV_ITEM_MST where ID=@itemcode)\n";
@@ -1660,7 +1661,7 @@ namespace NetErpDll
                 b += "     set @BalQty=@QOHEFF*@QOHRATE \n";
                 b += "     set @TotAmt=@TotAmt+@QOHEFF*@QOHRATE \n";
                 b += "     insert into POS_INV_ITEM_TRN(Property_ID,DT,REF_NO,S_CODE,SNO,CODE,QTY,RATE,AMOUNT,TAXID,REMARK,TRN_TYPE,UOM,BAL_QTY,Rec_RefNo,BATCH_No,DISC,STS,taxes)VALUES(@propertyid,@dt,@ORDNO,@store,@SN,@itemcode,@QOHEFF,@QOHRATE,@BalQty,'',@ItemRem,'CO',@UOM,@qty,@issueRefNo,@BatchNo,0,'P',0) \n";
-                b += "     update POS_INV_ITEM_QOH set QOH=QOH-@QOHEFF,QOHAMT=QOHAMT-@issueqty*@issuerat where S_Code=@store and ID=@itemcode  and Property_ID= @propertyid \n";
+                b += "     update POS_INV_ITEM_QOH set QOH=QOH-@QOHEFF,QOHAMT=QOHAMT-@QOHEFF*@QOHRATE where S_Code=@store and ID=@itemcode  and Property_ID= @propertyid \n";
                 b += "               set @SN=@SN+1 \n";
                 b += "     fetch next from item into @itemcode,@qty,@rate,@ItemRem,@Uom \n";
                 b += "   End \n";
@@ -1694,7 +1695,7 @@ namespace NetErpDll
                 b += " declare @recrefno nvarchar(10) \n";
                 b += " declare @rate float \n";
                 b += " declare @amt float \n";
-                b += " begin tran \n";
+                b += " set xact_abort on begin tran \n";
                 b += " declare item  cursor \n";
                 b += " for \n";
                 // The QOH reversal must read these rows before the DELETE further down removes
@@ -1709,7 +1710,7 @@ namespace NetErpDll
                 // QTY and RATE were stored in the main unit when the document was saved, since the
                 // save procedures write @QOHEFF and @QOHRATE there. The reversal works in that
                 // unit without converting again. Example: QTY 3 and RATE 40 move QOHAMT by 120.
-                b += "   update POS_inv_item_qoh set qoh=qoh-@qty,qohamt=qohamt-@amt where ID=@itemcode and S_Code=@Store  \n";
+                b += "   update POS_inv_item_qoh set qoh=qoh+@qty,qohamt=qohamt-@amt where ID=@itemcode and S_Code=@Store  \n";
                 b += "   fetch next from item into @qty,@recrefno,@itemcode,@rate \n";
                 b += " end \n";
                 b += " Close Item \n";
@@ -1739,7 +1740,7 @@ namespace NetErpDll
                 b += " declare @recrefno nvarchar(10) \n";
                 b += " declare @rate float \n";
                 b += " declare @amt float \n";
-                b += " begin tran \n";
+                b += " set xact_abort on begin tran \n";
                 b += " declare item  cursor \n";
                 b += " for \n";
                 b += " select qty,rec_refno,code,rate from POS_inv_item_trn where s_code=@store and ref_no=@refno and trn_type='SW'\n";
@@ -1777,7 +1778,7 @@ namespace NetErpDll
                 b += " declare @recrefno nvarchar(10) \n";
                 b += " declare @rate float \n";
                 b += " declare @amt float \n";
-                b += " begin tran \n";
+                b += " set xact_abort on begin tran \n";
                 b += " declare item  cursor \n";
                 b += " for \n";
                 b += " select qty,rec_refno,code,rate from POS_inv_item_trn where s_code=@store and ref_no=@refno and trn_type='CO'\n";
@@ -1815,7 +1816,7 @@ namespace NetErpDll
                 b += " declare @recrefno nvarchar(10) \n";
                 b += " declare @rate float \n";
                 b += " declare @amt float \n";
-                b += " begin tran \n";
+                b += " set xact_abort on begin tran \n";
                 b += " declare item  cursor \n";
                 b += " for \n";
                 b += " select qty,rec_refno,code,rate from POS_inv_item_trn where Property_ID=@propertyid and s_code=@store and ref_no=@refno and trn_type='ST'\n";
@@ -1843,7 +1844,7 @@ namespace NetErpDll
                 b += " begin \n";
                 b += "   set @amt=@qty*@rate \n";
                 // The destination loses the quantity it received.
-                b += "   update POS_inv_item_qoh set qoh=qoh-@qty,qohamt=qohamt+@amt where ID=@itemcode and Property_ID=@topropertyid and S_Code=@tostore   \n";
+                b += "   update POS_inv_item_qoh set qoh=qoh-@qty,qohamt=qohamt-@amt where ID=@itemcode and Property_ID=@topropertyid and S_Code=@tostore   \n";
                 b += "   delete from POS_INV_ITEM_TRN where REF_No=@RefNo and Property_ID=@topropertyid and  S_Code=@tostore and code=@itemcode and trn_Type='TR'  \n";
                 b += "   fetch next from item into @qty,@recrefno,@itemcode,@rate \n";
                 b += " end \n";
@@ -1874,7 +1875,7 @@ namespace NetErpDll
                 b += " declare @rate float \n";
                 b += " declare @amt float \n";
                 b += " declare @BatchNo nvarchar(20) \n";
-                b += " begin tran \n";
+                b += " set xact_abort on begin tran \n";
                 b += " declare item  cursor \n";
                 b += " for \n";
                 b += " select qty,rec_refno,code,rate,Batch_No from POS_inv_item_trn where s_code=@store and ref_no=@refno and trn_type='GR'\n";
@@ -1916,7 +1917,7 @@ namespace NetErpDll
                 b += " declare @rate float \n";
                 b += " declare @amt float \n";
                 b += " declare @BatchNo nvarchar(20) \n";
-                b += " begin tran \n";
+                b += " set xact_abort on begin tran \n";
                 b += " declare item  cursor \n";
                 b += " for \n";
                 b += " select qty,rec_refno,code,rate,Batch_No from POS_inv_item_trn where s_code=@store and ref_no=@refno and trn_type='SP'\n";

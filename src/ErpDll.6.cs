@@ -934,11 +934,11 @@ namespace NetErpDll
                 strSql += " as \n";
                 // The transaction wraps the counter read, the inserts and the counter update, so
                 // that a rollback leaves FP_NO unchanged together with the rows.
-                strSql += " Begin tran \n";
+                strSql += " set xact_abort on Begin tran \n";
                 strSql += "    declare @REFNO nvarchar(20) \n";
                 // The number is read without a filter, so it relies on POS_BNQ_CONFIG holding a
                 // single row.
-                strSql += "    set @REFNO=(select FP_No from POS_BNQ_Config) \n";
+                strSql += "    set @REFNO=(select FP_No from POS_BNQ_Config with (updlock)) \n";
 
                 strSql += "    declare @PAX FLOAT \n";
                 strSql += "    declare @CHARGE FLOAT \n";
@@ -1032,7 +1032,7 @@ namespace NetErpDll
                 strSql = "Create procedure [dbo].[UpdateFP](@PropertyID int, @IPADD NVARCHAR(20),@DT DATETIME,@GUEST NVARCHAR(20),@COMP NVARCHAR(20), @STS NVARCHAR(1),@remark nvarchar(50),@UID nvarchar(10),@REFNO nvarchar(10),@Inch nvarchar(10),@menu nvarchar(10),@FUN NVARCHAR(10)) \n";
                 strSql += " WITH ENCRYPTION \n";
                 strSql += " as \n";
-                strSql += " Begin tran \n";
+                strSql += " set xact_abort on Begin tran \n";
                 // DT, CompID and Remark2 are not part of this SET, so those header columns keep
                 // the values they were saved with.
                 strSql += "    Update POS_BNQ_Tran set GuestID=@GUEST,Fun_Code=@FUN,STS=@STS,UID=@UID,INCH=@Inch,Menu=@menu,Remark1=@remark where REF_NO=@REFNO and Property_ID=@PropertyID and TRN_TYP='E'\n";
@@ -1119,10 +1119,10 @@ namespace NetErpDll
                 strSql = "Create procedure [dbo].[ADDBOK](@PropertyID int,@IPADD NVARCHAR(20),@DT DATETIME,@GUEST NVARCHAR(20),@COMP NVARCHAR(20),@STS NVARCHAR(1),@remark nvarchar(50),@UID nvarchar(10),@Total float,@EnqNo nvarchar(20),@FUN NVARCHAR(10),@INCH nvarchar(10),@Menu nvarchar(10)) \n";
                 strSql += " WITH ENCRYPTION \n";
                 strSql += " as \n";
-                strSql += " begin tran \n";
+                strSql += " set xact_abort on begin tran \n";
                 strSql += "    declare @REFNO nvarchar(20) \n";
                 // Bookings have their own counter, independent of the enquiry counter.
-                strSql += "    set @REFNO=(select RES_No from POS_BNQ_Config) \n";
+                strSql += "    set @REFNO=(select RES_No from POS_BNQ_Config with (updlock)) \n";
 
                 // The enquiry number goes into TRN_NO. An empty string means the booking was
                 // entered directly, without an enquiry.
@@ -1218,7 +1218,7 @@ namespace NetErpDll
                 strSql = "Create procedure [dbo].[UPDATEBOK](@PropertyID int, @IPADD NVARCHAR(20),@DT DATETIME,@GUEST NVARCHAR(20),@COMP NVARCHAR(20),@STS NVARCHAR(1),@remark nvarchar(50),@UID nvarchar(10),@REFNO nvarchar(10),@Total float,@FUN NVARCHAR(10),@MENU nvarchar(10),@INCH nvarchar(10)) \n";
                 strSql += " WITH ENCRYPTION \n";
                 strSql += " as \n";
-                strSql += " begin tran \n";
+                strSql += " set xact_abort on begin tran \n";
                 // @MENU is accepted as a parameter but is not part of this SET, so the header's
                 // Menu column keeps its saved value.
                 strSql += "    Update POS_BNQ_Tran set GuestID=@GUEST,Fun_Code=@FUN,STS=@STS,Remark1=@remark,UID=@UID,Total=@Total,Inch=@Inch where Property_ID=@PropertyID and REF_NO=@REFNO and TRN_TYP='R'\n";
@@ -1578,7 +1578,7 @@ namespace NetErpDll
             strSql = "Create procedure [dbo].[UPDATEBILL](@PropertyID int,@IPADD NVARCHAR(20),@DT DATETIME,@GUEST NVARCHAR(20),@COMP NVARCHAR(20),@STS NVARCHAR(1),@remark nvarchar(50),@UID nvarchar(10),@RESNO nvarchar(10),@REFNO nvarchar(20),@func nvarchar(10),@MENU NVARCHAR(10),@Inch NVARCHAR(10)) \n";
             strSql += " WITH ENCRYPTION \n";
             strSql += " as \n";
-            strSql += " begin tran \n";
+            strSql += " set xact_abort on begin tran \n";
             // This #temp has no taxper column, unlike the one in INSBILL, and the inserts below
             // supply exactly four values to match it.
             strSql += "    Create table #temp(taxcode nvarchar(10),taxable money,tax money,typ int) \n";

@@ -23,7 +23,7 @@ namespace NetErpDll
             proc += " as  \n";
             proc += " Declare @refNo nvarchar(20) \n";
             proc += " Declare @tmpguestid nvarchar(20) \n";
-            proc += " begin tran \n";
+            proc += " set xact_abort on begin tran \n";
             proc += " declare @dtt datetime \n";
             proc += " set @dtt=(select getdate()) \n";
             proc += " insert into FO_Company_Ledger(PropertyID,DT,PayAmount,RecAmount,Flag,CompID,SETTID,Time,UID,Remark)values(@propertyid,@dt,0,@Amt,@Flg,@guestphone,@Settid,GETDATE(),@uid,@paymentremark) \n";
@@ -44,7 +44,7 @@ namespace NetErpDll
             proc = "create  procedure [dbo].[CompanyReceiptEdit](@propertyid int,@partyremark nvarchar(200),@uid nvarchar(10),@Amt float,@dt datetime,@Flg nvarchar(1),@guestphone nvarchar(15),@partyname nvarchar(50),@Settid int,@paymentremark nvarchar(50),@refno int) \n";
             proc += " WITH ENCRYPTION \n";
             proc += " as  \n";
-            proc += " begin tran \n";
+            proc += " set xact_abort on begin tran \n";
             proc += " declare @dtt datetime \n";
             proc += " set @dtt=(select getdate()) \n";
             proc += " Update FO_Company_Ledger set DT=@dt,RecAmount=@Amt,CompID=@guestphone,SETTID=@Settid,Remark=@paymentremark where Ref_No=@refno \n";
@@ -90,7 +90,7 @@ namespace NetErpDll
             proc += " declare @tottax money \n";
             proc += " declare @dtt datetime \n";
             proc += " declare @head nvarchar(12) \n";
-            proc += " begin tran \n";
+            proc += " set xact_abort on begin tran \n";
             proc += "   begin \n";
             // In edit mode the caller's registration number is kept and its header, room and
             // extra-guest rows are deleted, then inserted again from the parameters. Otherwise the
@@ -98,7 +98,7 @@ namespace NetErpDll
             proc += "       if @edit='y' \n";
             proc += "           set @regno=@regno \n";
             proc += "       else \n";
-            proc += "           set @regno=(Select Reg_No from FO_Config) \n";
+            proc += "           set @regno=(Select Reg_No from FO_Config with (updlock)) \n";
             proc += "       if @resno <>'' \n";
             // A linked reservation gets this registration number and status 'A'. An empty @resno
             // leaves reservations untouched.
@@ -115,7 +115,7 @@ namespace NetErpDll
             proc += "       begin \n";
             // The advance receipt takes the next Rec_No and is tied to the registration through
             // GR_NO, with an empty Bill_No; Checkout later stamps the bill number on it.
-            proc += "           set @recno=(Select Rec_No from FO_Config) \n";
+            proc += "           set @recno=(Select Rec_No from FO_Config with (updlock)) \n";
             proc += "           insert Fo_Rec_Trn(REF_NO,TRN_TYPE,Amount,PAY_MODE,GR_NO,Bill_No,Remark,UID,Status,DT,Property_ID) values(@recno,'R',@advamt,@advsett,@regno,'',@advremark,@uid,'P',@DT,@propertyid) \n";
             proc += "           set @recno = (select dbo.OrderNo(@recno)); \n";
             proc += "           update FO_Config set Rec_No=@recno; \n";
@@ -194,7 +194,7 @@ namespace NetErpDll
             // Under a case-insensitive collation, @RefNo is the @refno parameter. It was already
             // written to BOOKING_NO above and is reused here to hold the lodging charge number.
             // @RegNo and @regno are likewise one variable.
-            proc += "                   set @RefNo=(Select Current_No from FO_Transaction_Head_Mst where Code=@head) \n";
+            proc += "                   set @RefNo=(Select Current_No from FO_Transaction_Head_Mst with (updlock) where Code=@head) \n";
             // The third argument is the discount amount, not the percentage. A tariff of 2000 with
             // Disc 10 passes 200. Each returned row gives a tax code and type, with x kept as the
             // taxable amount and y as the tax.
@@ -265,7 +265,7 @@ namespace NetErpDll
             proc += "       if @passportno <>'' \n";
             proc += "       Begin \n";
             proc += "           Declare @CformRefNo nvarchar(20) \n";
-            proc += "           set @CformRefNo=(Select CForm_RefNo from FO_Config) \n";
+            proc += "           set @CformRefNo=(Select CForm_RefNo from FO_Config with (updlock)) \n";
             proc += "           insert into FO_CFORM_Detail(Property_ID,Ref_No,Nationality,Arrived_From,Proceed_To,Stay_Duration,Passport_No,PIssue_Place,PIssue_Date,PExpiry_Date,Visa_Type,Visa_RegNo,Visa_Issue_Place,Visa_Issue_Date,Visa_Expiry_Date,GR_No,DT) values(@propertyid,@CformRefNo,@cnationality,@arrivedfrom,@preceedingto,@stayduration,@passportno,@pissueplace,@pissuedate,@pexpirydate,@visatype,@visaregno,@visaissueplace,@visaissdate,@visaexpdate,@regno,@DT) \n";
             proc += "           set @CformRefNo = (select dbo.OrderNo(@CformRefNo)); \n";
             proc += "           update FO_Config set CForm_RefNo=@CformRefNo; \n";
@@ -365,7 +365,7 @@ namespace NetErpDll
             proc = "Create Procedure [dbo].[TransferRoom](@propertyid int,@grno nvarchar(20),@fromroom nvarchar(20),@toroomno nvarchar(20),@fromtariff float,@totariff float,@toextrabed float,@totax nvarchar(10),@todisc float, @remark nvarchar(50),@uid nvarchar(10),@DT datetime) \n";
             proc += " WITH ENCRYPTION \n";
             proc += " as  \n";
-            proc += " begin tran \n";
+            proc += " set xact_abort on begin tran \n";
             // NextDateSave reads Tariff, Tax_Stru and Disc from this detail row. Every nightly
             // charge after the transfer is priced at the new values.
             proc += "   Update FO_Checkin_Detail set Room_No=@toroomno,Tariff=@totariff,Tax_Stru=@totax,Disc=@todisc where GR_No=@grno and Room_No=@fromroom and Property_ID=@propertyid  \n";
@@ -392,8 +392,8 @@ namespace NetErpDll
             proc += " declare @newgrno nvarchar(20) \n";
             proc += " declare @roomno nvarchar(20) \n";
             proc += " declare @sn int \n";
-            proc += " begin tran \n";
-            proc += " set @newgrno=(Select Reg_No from FO_Config) \n";
+            proc += " set xact_abort on begin tran \n";
+            proc += " set @newgrno=(Select Reg_No from FO_Config with (updlock)) \n";
             // The new header copies the old one's dates, type, discount and status under the new
             // number, with @Uid as its user.
             proc += " Insert into FO_Checkin(GR_No,Arrival_Date,Arrival_Time,C_Type,Uid,Booking_No,Rate_Type,FD_Disc,Visit_Purpose,Remark,About,Status,Exp_Dep,Exp_Time,Dep_Date,Dep_Time,DT,Property_ID,AgentID)select @newgrno,Arrival_Date,Arrival_Time,C_Type,@Uid,Booking_No,Rate_Type,FD_Disc,Visit_Purpose,Remark,About,Status,Exp_Dep,Exp_Time,Dep_Date,Dep_Time,DT,Property_ID,AgentID from FO_Checkin where GR_No=@grno \n";
@@ -495,7 +495,7 @@ namespace NetErpDll
             proc += " set @EarlyArrival =(select Early_Arrival from FO_Config ) \n";
             proc += " declare @tmptax POS_TMP_TAX_TYPE \n";
             proc += " set @head='' \n";
-            proc += " begin tran \n";
+            proc += " set xact_abort on begin tran \n";
             proc += " Create table #temp(taxcode nvarchar(10),taxable money,tax money,typ int,taxper float) \n";
             // Every Status 'I' room of the property is charged, across all registrations.
             proc += " declare checkind cursor for(Select Room_No,Tariff,Extra_Bed,Tax_Stru,Disc,GR_No,Arr_Time,Arr_Date from Fo_Checkin_Detail where Status='I' and Property_Id=@propertyid)  \n";
@@ -541,7 +541,7 @@ namespace NetErpDll
             proc += "                   deallocate taxm \n";
             // Each room's charge takes the head's current number, and the advanced value is stored
             // at the end of the block before the next room reads it.
-            proc += "                   set @RefNo=(Select Current_No from FO_Transaction_Head_Mst where Code=@head) \n";
+            proc += "                   set @RefNo=(Select Current_No from FO_Transaction_Head_Mst with (updlock) where Code=@head) \n";
             proc += "                       declare taxd cursor for select taxid, taxtype, x, y from dbo.dblTax_Calculation(@taxstru, @tariff, @tariff * @disc / 100, @tmptax) \n";
             proc += "                       open taxd \n";
             proc += "                       fetch next from taxd into @taxcode,@taxtype,@amt,@tax \n";
@@ -614,7 +614,7 @@ namespace NetErpDll
             proc += "                   end \n";
             proc += "                   close taxm \n";
             proc += "                   deallocate taxm \n";
-            proc += "                   set @RefNo=(Select Current_No from FO_Transaction_Head_Mst where Code=@head) \n";
+            proc += "                   set @RefNo=(Select Current_No from FO_Transaction_Head_Mst with (updlock) where Code=@head) \n";
             proc += "                       declare taxd cursor for select taxid, taxtype, x, y from dbo.dblTax_Calculation(@taxstru, @tariff, @tariff * @disc / 100, @tmptax) \n";
             proc += "                       open taxd \n";
             proc += "                       fetch next from taxd into @taxcode,@taxtype,@amt,@tax \n";
@@ -696,7 +696,7 @@ namespace NetErpDll
             proc += " declare @serieson nvarchar(1) \n";
             proc += " declare @ITEMTYP nvarchar(1) \n";
             proc += " declare @DiscCode nvarchar(10) \n";
-            proc += " begin tran \n";
+            proc += " set xact_abort on begin tran \n";
             proc += " set @ORDNN ='' \n";
             proc += "   set @subTotal=0 \n";
             proc += "   declare item  cursor \n";
@@ -753,7 +753,7 @@ namespace NetErpDll
             // uses the caller's @ORDNO, like any head whose Series_On is not 'A'.
             proc += "     set @serieson=(select Series_On from FO_transaction_Head_Mst where Code =@itemcode) \n";
             proc += "     if @Serieson='A' \n";
-            proc += "       set @ORDNO =(select Current_No from FO_transaction_Head_Mst where Code =@itemcode) \n";
+            proc += "       set @ORDNO =(select Current_No from FO_transaction_Head_Mst with (updlock) where Code =@itemcode) \n";
             proc += "     set @dtt=(select getdate()) \n";
             // The item code is stored as TRN_TYPE. FolioUpdate matches folio heads against that
             // column.
@@ -820,7 +820,7 @@ namespace NetErpDll
             proc += " declare @serieson nvarchar(1) \n";
             proc += " declare @ITEMTYP nvarchar(1) \n";
             proc += " declare @DiscCode nvarchar(10) \n";
-            proc += " begin tran \n";
+            proc += " set xact_abort on begin tran \n";
             proc += "   set @subTotal=0 \n";
             proc += "   declare item  cursor \n";
             proc += "   for \n";
@@ -969,7 +969,7 @@ namespace NetErpDll
             proc += " declare @Bills int \n";
             proc += " declare @tmpBillNo nvarchar(20) \n";
             proc += " set @housekeeping =(select House_Keeping from FO_Config ) \n";
-            proc += " begin tran \n";
+            proc += " set xact_abort on begin tran \n";
             proc += " set @ORDNN ='' \n";
             // The folio chosen for this checkout is stored on the header before billing.
             proc += " update FO_Checkin set Folio=@folio where GR_No=@regno \n";
@@ -983,7 +983,7 @@ namespace NetErpDll
             proc += "   else \n";
             // A new checkout takes the next bill number from FO_Config. The counter is advanced
             // only at the end, once every bill for this number has been written.
-            proc += "       set @BillNo =(select Bill_No from FO_Config where Property_id =@propertyid) \n";
+            proc += "       set @BillNo =(select Bill_No from FO_Config with (updlock) where Property_id =@propertyid) \n";
             proc += "   set @Bills=(Select No from FO_Folio_Master where ID=@folio) \n";
             proc += "   set @subTotal=0 \n";
             proc += "   set @BillAmt=0 \n";
@@ -1203,7 +1203,7 @@ namespace NetErpDll
             proc += " declare @BillAmt float \n";
             proc += " declare @housekeeping bit \n";
             proc += " set @housekeeping =(select House_Keeping from FO_Config ) \n";
-            proc += " begin tran \n";
+            proc += " set xact_abort on begin tran \n";
             proc += "   update pos_guest set Title=@title,GuestName=@guestname,Address_Line1=@guestadd1,Address_Line2=@guestadd2,Nationality=@nationality where ID=@guestid \n";
             proc += "   set @subTotal=0 \n";
             proc += "   set @BillAmt=0 \n";
@@ -1517,7 +1517,7 @@ namespace NetErpDll
             proc += " declare @guestid int  \n";
             proc += " declare @dtt datetime \n";
             proc += " declare @head nvarchar(12) \n";
-            proc += " begin tran \n";
+            proc += " set xact_abort on begin tran \n";
             proc += "   begin \n";
             proc += "       Update Fo_Checkin set Exp_Dep =@expdepdate,Remark=@remark,Folio=@folio where GR_No=@regno and Property_ID=@propertyid \n";
             // The guest is found through the room row, so @roomno must be a room of this
@@ -1595,7 +1595,7 @@ namespace NetErpDll
             proc += " declare @housekeeping bit \n";
             proc += " declare @Bills int \n";
             proc += " declare @tmpBillNo nvarchar(20) \n";
-            proc += " begin tran \n";
+            proc += " set xact_abort on begin tran \n";
             proc += " update FO_Checkin set Folio=@folio where GR_No=@regno \n";
             proc += " begin \n";
             proc += "       Delete from FO_BILL_MST where Bill_No=@BillNo and Property_ID=@propertyid \n";
