@@ -1219,9 +1219,7 @@ namespace NetErpDll
                 strSql += " WITH ENCRYPTION \n";
                 strSql += " as \n";
                 strSql += " set xact_abort on begin tran \n";
-                // @MENU is accepted as a parameter but is not part of this SET, so the header's
-                // Menu column keeps its saved value.
-                strSql += "    Update POS_BNQ_Tran set GuestID=@GUEST,Fun_Code=@FUN,STS=@STS,Remark1=@remark,UID=@UID,Total=@Total,Inch=@Inch where Property_ID=@PropertyID and REF_NO=@REFNO and TRN_TYP='R'\n";
+                strSql += "    Update POS_BNQ_Tran set GuestID=@GUEST,Fun_Code=@FUN,STS=@STS,Remark1=@remark,UID=@UID,Total=@Total,Inch=@Inch,Menu=@MENU where Property_ID=@PropertyID and REF_NO=@REFNO and TRN_TYP='R'\n";
                 strSql += "    declare @VCODE nvarchar(10) \n";
                 strSql += "    declare @FUN_DAT datetime \n";
                 strSql += "    declare @FROM_TIME datetime \n";
@@ -1318,7 +1316,7 @@ namespace NetErpDll
                 strSql += "    declare @tax money \n";
                 strSql += "    declare @disc float \n";
                 strSql += "    declare @CalcType nvarchar(1) \n";
-                strSql += "    set @REFNO=(select BILL_NO from POS_BNQ_Config) \n";
+                strSql += "    set xact_abort on begin tran set @REFNO=(select BILL_NO from POS_BNQ_Config with (updlock)) \n";
                 strSql += "    declare @IRemark nvarchar(50) \n";
                 strSql += "    declare @VCODE nvarchar(10) \n";
                 strSql += "    declare @FUN_DAT datetime \n";
@@ -1339,9 +1337,9 @@ namespace NetErpDll
                 strSql += "    declare @totaldisc float\n";
 
 
-                // @Total starts at 0 because adding to a NULL variable would leave it NULL for the
-                // whole bill.
-                strSql += "    set @Total=0 \n";
+                // @Total and @totaldisc start at 0 because adding to a NULL variable would leave it
+                // NULL for the whole bill.
+                strSql += "    set @Total=0 set @totaldisc=0 \n";
                 // @tmptax is a table variable of the user type POS_TMP_TAX_TYPE. It holds the tax
                 // codes of the one structure being priced and is passed to dbo.dblTax_Calculation.
                 strSql += "    declare @tmptax POS_TMP_TAX_TYPE \n";
@@ -1357,6 +1355,7 @@ namespace NetErpDll
                 // The tax codes are loaded fresh for each venue line's structure. A cursor is used
                 // here because the codes go into a table variable that is then passed as a
                 // parameter.
+                strSql += "     delete from @tmptax \n";
                 strSql += "     declare taxm cursor for select taxcodeid from POS_TAXSTRUTRN where taxstruid=@tax_Stru \n";
                 strSql += "     open taxm \n";
                 strSql += "     fetch next from taxm into @taxcode \n";
@@ -1372,9 +1371,8 @@ namespace NetErpDll
                 // The venue rate is added to the gross total once per line, with no quantity.
                 strSql += "           set @Total=@Total+@RATE \n";
                 // The venue discount is a percentage of the rate. For example, a rate of 10000 at
-                // 10 gives 1000. This assignment, rather than an addition, starts the running
-                // discount again on each venue line.
-                strSql += "           set @totaldisc =  @RATE*@Disc/100 \n";
+                // 10 gives 1000.
+                strSql += "           set @totaldisc =  @totaldisc+@RATE*@Disc/100 \n";
                 // The function is given the structure, the gross amount and the discount amount.
                 // The rows it returns hold the tax code, its type, the taxable base (x) and the
                 // tax (y).
@@ -1471,9 +1469,8 @@ namespace NetErpDll
                 strSql += "           Close taxd \n";
                 strSql += "           Deallocate taxd \n";
 
-                // This adds @RATE alone to the total, while the discount and tax use rate times
-                // quantity.
-                strSql += "           set @Total=@Total+@RATE \n";
+                // Add-on lines add rate times quantity to the gross total, as the discount and tax do.
+                strSql += "           set @Total=@Total+@RATE*@QTY \n";
 
                 strSql += "           set @totaldisc =  @totaldisc+@RATE*@QTY*@disc/100 \n";
 
@@ -1565,6 +1562,7 @@ namespace NetErpDll
                 strSql += "    select @REFNO \n";
                 strSql += "    set @REFNO = (select dbo.OrderNo(@REFNO)) \n";
                 strSql += "    update POS_BNQ_Config Set BILL_No=@REFNO \n";
+                strSql += "    commit tran \n";
 
             }
 
@@ -1612,8 +1610,9 @@ namespace NetErpDll
 
             strSql += "    declare @paxdisc float\n";
             strSql += "    declare @totaldisc float\n";
+            strSql += "    declare @tmptax POS_TMP_TAX_TYPE \n";
 
-            strSql += "    set @Total=0 \n";
+            strSql += "    set @Total=0 set @totaldisc=0 \n";
             // The header is deleted and re-inserted at the end instead of being updated, because
             // its totals are only known after every line has been priced.
             strSql += "    Delete from POS_BNQ_Tran where REF_NO=@RefNo and TRN_TYP='B'\n";
@@ -1632,9 +1631,10 @@ namespace NetErpDll
             strSql += "    while @@fetch_status =0 \n";
             strSql += "    begin \n";
             // Here the tax codes are read by joining the structure table to POS_TAXCODE, and
-            // dbo.dblTax_Calculation is called once per code with five arguments. This is a
-            // different call shape from the one in INSBILL.
-            strSql += "         declare taxc cursor for select a.taxcode,b.taxType,a.CalcType from POS_TAXSTRUTRN a,POS_TAXCODE b where TaxStruCode=@tax_Stru and a.taxcode=b.taxcode \n";
+            // dbo.dblTax_Calculation is given the structure's codes in @tmptax, as in INSBILL;
+            // each code takes its own row of the result.
+            strSql += "         delete from @tmptax insert into @tmptax(taxcode) select TaxCodeID from POS_TAXSTRUTRN where TaxStruID=@tax_Stru \n";
+            strSql += "         declare taxc cursor for select a.TaxCodeID,b.TaxType,a.CalcType from POS_TAXSTRUTRN a,POS_TAXCODE b where a.TaxStruID=@tax_Stru and a.TaxCodeID=b.ID \n";
             strSql += "         open taxc \n";
             strSql += "         fetch next from taxc into @taxcode,@taxtype,@CalcType \n";
             strSql += "         while @@FETCH_STATUS =0 \n";
@@ -1642,29 +1642,24 @@ namespace NetErpDll
             // The function is called twice with the same arguments, once for the tax (y) and once
             // for the base (x). The two calls must stay identical or the tax and its base would
             // disagree.
-            strSql += "                   set @tax=(select y from dbo.dblTax_Calculation(@tax_Stru,@RATE,@RATE*@Disc/100,@taxcode,@IPADD)) \n";
-            strSql += "                   set @amt=(select X from dbo.dblTax_Calculation(@tax_Stru,@RATE,@RATE*@Disc/100,@taxcode,@IPADD)) \n";
-            // In this procedure each tax amount is also added to @Total, so the stored Total
-            // includes tax.
-            strSql += "                   set @Total=@Total+@tax \n";
+            strSql += "                   set @tax=(select y from dbo.dblTax_Calculation(@tax_Stru,@RATE,@RATE*@Disc/100,@tmptax) where taxid=@taxcode) \n";
+            strSql += "                   set @amt=(select X from dbo.dblTax_Calculation(@tax_Stru,@RATE,@RATE*@Disc/100,@tmptax) where taxid=@taxcode) \n";
             strSql += "                   insert into #temp values(@taxcode,@amt,@tax,@taxtype) \n";
             strSql += "                   fetch next from taxc into @taxcode,@taxtype,@CalcType \n";
             strSql += "           End \n";
             strSql += "           Close taxc \n";
             strSql += "           deallocate taxc \n";
             strSql += "           set @Total=@Total+@RATE \n";
-            // Assignment, not addition, so the running discount restarts on each venue line, as in
-            // INSBILL.
-            strSql += "           set @totaldisc =  @RATE*@Disc/100 \n";
+            strSql += "           set @totaldisc =  @totaldisc+@RATE*@Disc/100 \n";
 
-            strSql += "           declare taxc cursor for select a.taxcode,b.taxType,a.CalcType from POS_TAXSTRUTRN a,POS_TAXCODE b where TaxStruCode=@PaxTax and a.taxcode=b.taxcode \n";
+            strSql += "           delete from @tmptax insert into @tmptax(taxcode) select TaxCodeID from POS_TAXSTRUTRN where TaxStruID=@PaxTax \n";
+            strSql += "           declare taxc cursor for select a.TaxCodeID,b.TaxType,a.CalcType from POS_TAXSTRUTRN a,POS_TAXCODE b where a.TaxStruID=@PaxTax and a.TaxCodeID=b.ID \n";
             strSql += "           open taxc \n";
             strSql += "           fetch next from taxc into @taxcode,@taxtype,@CalcType \n";
             strSql += "           while @@FETCH_STATUS =0 \n";
             strSql += "           begin \n";
-            strSql += "               set @tax=(select y from dbo.dblTax_Calculation(@PaxTax,@PAX*@CHARGE,@PAX*@CHARGE*@paxdisc/100,@taxcode,@IPADD)) \n";
-            strSql += "               set @Total=@Total+@tax \n";
-            strSql += "               set @amt=(select X from dbo.dblTax_Calculation(@PaxTax,@PAX*@CHARGE,@PAX*@CHARGE*@paxdisc/100,@taxcode,@IPADD)) \n";
+            strSql += "               set @tax=(select y from dbo.dblTax_Calculation(@PaxTax,@PAX*@CHARGE,@PAX*@CHARGE*@paxdisc/100,@tmptax) where taxid=@taxcode) \n";
+            strSql += "               set @amt=(select X from dbo.dblTax_Calculation(@PaxTax,@PAX*@CHARGE,@PAX*@CHARGE*@paxdisc/100,@tmptax) where taxid=@taxcode) \n";
             strSql += "               insert into #temp values(@taxcode,@amt,@tax,@taxtype) \n";
             strSql += "               fetch next from taxc into @taxcode,@taxtype,@CalcType \n";
             strSql += "           End \n";
@@ -1692,23 +1687,23 @@ namespace NetErpDll
             strSql += "    fetch next from item into @ACCCODE,@QTY,@RATE,@tax_Stru,@Iremark,@disc \n";
             strSql += "    while @@fetch_status =0 \n";
             strSql += "    begin \n";
-            strSql += "         declare taxc cursor for select a.taxcode,b.taxType,a.CalcType from POS_TAXSTRUTRN a,POS_TAXCODE b where TaxStruCode=@tax_Stru and a.taxcode=b.taxcode \n";
+            strSql += "         set @taxes=0 \n";
+            strSql += "         delete from @tmptax insert into @tmptax(taxcode) select TaxCodeID from POS_TAXSTRUTRN where TaxStruID=@tax_Stru \n";
+            strSql += "         declare taxc cursor for select a.TaxCodeID,b.TaxType,a.CalcType from POS_TAXSTRUTRN a,POS_TAXCODE b where a.TaxStruID=@tax_Stru and a.TaxCodeID=b.ID \n";
             strSql += "         open taxc \n";
             strSql += "         fetch next from taxc into @taxcode,@taxtype,@CalcType \n";
             strSql += "         while @@FETCH_STATUS =0 \n";
             strSql += "           begin \n";
-            strSql += "                   set @tax=(select y from dbo.dblTax_Calculation(@tax_Stru,@RATE*@QTY,@RATE*@QTY*@disc/100,@taxcode,@IPADD)) \n";
-            strSql += "                   set @Total=@Total+@tax \n";
-            // @taxes accumulates the tax of every add-on line since the reset above. Each stored
-            // line therefore carries the running total up to that point.
+            strSql += "                   set @tax=(select y from dbo.dblTax_Calculation(@tax_Stru,@RATE*@QTY,@RATE*@QTY*@disc/100,@tmptax) where taxid=@taxcode) \n";
+            // @taxes is set to 0 for each line, so each stored line carries its own tax.
             strSql += "                   set @taxes=@taxes+@tax \n";
-            strSql += "                   set @amt=(select X from dbo.dblTax_Calculation(@tax_Stru,@RATE*@QTY,@RATE*@QTY*@disc/100,@taxcode,@IPADD)) \n";
+            strSql += "                   set @amt=(select X from dbo.dblTax_Calculation(@tax_Stru,@RATE*@QTY,@RATE*@QTY*@disc/100,@tmptax) where taxid=@taxcode) \n";
             strSql += "                   insert into #temp values(@taxcode,@amt,@tax,@taxtype) \n";
             strSql += "                   fetch next from taxc into @taxcode,@taxtype,@CalcType \n";
             strSql += "           End \n";
             strSql += "           Close taxc \n";
             strSql += "           deallocate taxc \n";
-            strSql += "           set @Total=@Total+@RATE \n";
+            strSql += "           set @Total=@Total+@RATE*@QTY \n";
             strSql += "           set @totaldisc =  @totaldisc+@RATE*@QTY*@disc/100 \n";
 
             strSql += "       insert into POS_BNQ_ACC_TRN(Property_ID,REFNO,REFDATE,ACCCODE,QTY,RATE,TAX_STRU,FLAG,Remark,Disc,Taxes) values(@PropertyID,@REFNO,@DT,@ACCCODE,@QTY,@RATE,@tax_Stru,'B',@Iremark,@disc,@taxes) \n";
@@ -1716,8 +1711,7 @@ namespace NetErpDll
             strSql += "    end \n";
             strSql += "    close item \n";
             strSql += "    deallocate item \n";
-            // @taxes is reset before the other-items block so that add-on tax does not roll into
-            // it.
+            // @taxes is reset before the other-items block too.
             strSql += "    set @taxes=0 \n";
             strSql += "    declare item  cursor \n";
             strSql += "    for \n";
@@ -1726,15 +1720,16 @@ namespace NetErpDll
             strSql += "    fetch next from item into @ACCCODE,@QTY,@RATE,@tax_Stru,@IRemark,@disc \n";
             strSql += "    while @@fetch_status =0 \n";
             strSql += "    begin \n";
-            strSql += "         declare taxc cursor for select a.taxcode,b.taxType,a.CalcType from POS_TAXSTRUTRN a,POS_TAXCODE b where TaxStruCode=@tax_Stru and a.taxcode=b.taxcode \n";
+            strSql += "         set @taxes=0 \n";
+            strSql += "         delete from @tmptax insert into @tmptax(taxcode) select TaxCodeID from POS_TAXSTRUTRN where TaxStruID=@tax_Stru \n";
+            strSql += "         declare taxc cursor for select a.TaxCodeID,b.TaxType,a.CalcType from POS_TAXSTRUTRN a,POS_TAXCODE b where a.TaxStruID=@tax_Stru and a.TaxCodeID=b.ID \n";
             strSql += "         open taxc \n";
             strSql += "         fetch next from taxc into @taxcode,@taxtype,@CalcType \n";
             strSql += "         while @@FETCH_STATUS =0 \n";
             strSql += "           begin \n";
-            strSql += "                   set @tax=(select y from dbo.dblTax_Calculation(@tax_Stru,@RATE*@QTY,@RATE*@QTY*@disc/100,@taxcode,@IPADD)) \n";
-            strSql += "                   set @Total=@Total+@tax \n";
+            strSql += "                   set @tax=(select y from dbo.dblTax_Calculation(@tax_Stru,@RATE*@QTY,@RATE*@QTY*@disc/100,@tmptax) where taxid=@taxcode) \n";
             strSql += "                   set @taxes=@taxes+@tax \n";
-            strSql += "                   set @amt=(select X from dbo.dblTax_Calculation(@tax_Stru,@RATE*@QTY,@RATE*@QTY*@disc/100,@taxcode,@IPADD)) \n";
+            strSql += "                   set @amt=(select X from dbo.dblTax_Calculation(@tax_Stru,@RATE*@QTY,@RATE*@QTY*@disc/100,@tmptax) where taxid=@taxcode) \n";
             strSql += "                   insert into #temp values(@taxcode,@amt,@tax,@taxtype) \n";
             strSql += "                   fetch next from taxc into @taxcode,@taxtype,@CalcType \n";
             strSql += "           End \n";
@@ -1788,7 +1783,7 @@ namespace NetErpDll
                 strSql += " WITH ENCRYPTION \n";
                 strSql += " as \n";
                 strSql += " begin \n";
-                strSql += "          Delete from POS_BNQ_RES_NOTE where Ref_No in(select REF_No from POS_BNQ_TRAN where dt>=@fdt and dt<=@tdt and TRN_Typ='B') \n";
+                strSql += "          Delete from POS_BNQ_RES_NOTE where Ref_No in(select REF_No from POS_BNQ_TRAN where dt>=@fdt and dt<=@tdt and TRN_Typ='R') \n";
                 strSql += "          Delete from POS_BNQ_OPEN_TRN  where REFDATE>=@fdt and REFDATE<=@tdt \n";
                 strSql += "          Delete from POS_BNQ_TAX_TRN  where dt>=@fdt and dt<=@tdt \n";
                 strSql += "          Delete from POS_TAX_TRN  where dt>=@fdt and dt<=@tdt \n";
@@ -1808,7 +1803,7 @@ namespace NetErpDll
                 // Notes are deleted first because they are found through POS_BNQ_TRAN. Once the
                 // headers are removed a few statements later, their booking numbers could no
                 // longer be looked up.
-                strSql += "          Delete from POS_BNQ_RES_NOTE where Ref_No in(select REF_No from POS_BNQ_TRAN where dt>=@fdt and dt<=@tdt and TRN_Typ='B') \n";
+                strSql += "          Delete from POS_BNQ_RES_NOTE where Ref_No in(select REF_No from POS_BNQ_TRAN where dt>=@fdt and dt<=@tdt and TRN_Typ='R') \n";
                 strSql += "          Delete from POS_BNQ_OPEN_TRN  where REFDATE>=@fdt and REFDATE<=@tdt \n";
                 strSql += "          Delete from POS_BNQ_TAX_TRN  where dt>=@fdt and dt<=@tdt \n";
                 // POS_TAX_TRN is purged over the same date range as the banquet tables.

@@ -177,10 +177,12 @@ namespace NetErpDll
             proc += "               set @tax2 =0 \n";
             proc += "               set @tax3=0 \n";
             proc += "               set @tax4=0 \n";
+            proc += "               delete from #temp \n";
             proc += "               set @head=(Select Code from FO_Transaction_Head_Mst where Head='Lodging') \n";
             proc += "               if @head<>'' \n";
             proc += "               Begin \n";
             proc += "                   declare @tmptax POS_TMP_TAX_TYPE \n";
+            proc += "                   delete from @tmptax \n";
             proc += "                   declare taxm cursor for select taxcodeid from POS_TAXSTRUTRN where taxstruid=@taxstru \n";
             proc += "                   open taxm \n";
             proc += "                   fetch next from taxm into @taxcode \n";
@@ -271,11 +273,11 @@ namespace NetErpDll
             proc += "           update FO_Config set CForm_RefNo=@CformRefNo; \n";
             proc += "       End \n";
             proc += "       select @regno \n";
-            // The number used is returned before the counter moves on. Reg_No is advanced here
-            // through dbo.OrderNoNew, but through dbo.OrderNo in RoomSplit, so both functions
-            // affect this counter.
+            // The number used is returned before the counter moves on. A new registration
+            // advances Reg_No here through dbo.OrderNoNew, but through dbo.OrderNo in RoomSplit,
+            // so both functions affect this counter; an edit leaves it as it is.
             proc += "       set @regno = (select dbo.OrderNoNew(@regno)); \n";
-            proc += "       update FO_Config set Reg_No=@regno; \n";
+            proc += "       if @edit<>'y' update FO_Config set Reg_No=@regno; \n";
             proc += "   end \n";
             proc += " IF (@@ERROR = 0) \n";
             proc += "   commit tran \n";
@@ -292,7 +294,7 @@ namespace NetErpDll
             proc += " declare @recno nvarchar(20)  \n";
             proc += " declare @dtt datetime  \n";
             proc += " declare @setttype nvarchar(1)  \n";
-            proc += " set @recno=(Select Rec_No from FO_Config where Property_ID=@propertyid) \n";
+            proc += " set xact_abort on begin tran set @recno=(Select Rec_No from FO_Config with (updlock) where Property_ID=@propertyid) \n";
             proc += " set @dtt=(select getdate()) \n";
             proc += " set @setttype=(select SETT_TYP FROM POS_SETTLEMENT_MST WHERE ID=@paymode) \n";
             proc += " insert into FO_REC_TRN(REF_NO,TRN_TYPE,AMOUNT,PAY_MODE,GR_NO,Bill_No,Remark,UID,Status,DT,Property_ID,Time,Room_No,COMPID) values(@recno,'R',@recamt,@paymode,@regno,@billno,@remark,@uid,'P',@dt,@propertyid,@dtt,@ROOM,@Company)  \n";
@@ -323,6 +325,7 @@ namespace NetErpDll
             proc += " select  @recno\n";
             proc += " set @recno = (select dbo.OrderNo(@recno)); \n";
             proc += " update FO_Config set Rec_No=@recno where Property_ID=@propertyid; \n";
+            proc += " commit tran \n";
             CreateProcedure("ReceiptSave", proc);
 
             // Changes a receipt's amount, mode and company. The old row is kept in FO_REC_TRN_HIS,
@@ -563,7 +566,7 @@ namespace NetErpDll
             proc += "           set @dtt=(select getdate()) \n";
             // Day-end charges carry Remark 'Day End', so the existing-charge count above does not
             // count them; it counts only check-in charges.
-            proc += "           insert into FO_BILL_TRN(TRN_REFNO,DT,MOD_CODE,Amount,Tax_STRU,DISC,CGST,SGST,IGST,CESS,REMARK,PROPERTY_ID,REG_NO,UID,TRN_TYPE,TRN_TIME,STATUS,ROOM_NO,Flag,Bill_No)VALUES(@RefNo,@DT,'F',@tariff,@taxstru,@disc,@tax1,@tax2,@tax3,0,'Day End',@propertyid,@regno,@uid,@head,@dtt,'B',@roomno,'S','') \n";
+            proc += "           insert into FO_BILL_TRN(TRN_REFNO,DT,MOD_CODE,Amount,Tax_STRU,DISC,CGST,SGST,IGST,CESS,REMARK,PROPERTY_ID,REG_NO,UID,TRN_TYPE,TRN_TIME,STATUS,ROOM_NO,Flag,Bill_No)VALUES(@RefNo,@DT,'F',@tariff,@taxstru,@disc,@tax1,@tax2,@tax3,@tax4,'Day End',@propertyid,@regno,@uid,@head,@dtt,'B',@roomno,'S','') \n";
             proc += "           Insert into FO_Operation_Log(IPADD,DT,UID,TRN,Remark,Ref_No,Type) values(' ',getdate(),@uid,'Date Change',@roomno + ' ' + str(@tariff),@RefNo,'Add')\n";
             proc += "           declare taxtrn cursor for select taxcode,sum(taxable),sum(tax),taxper from #temp group by taxcode,taxper \n";
             proc += "           open taxtrn \n";
@@ -634,7 +637,7 @@ namespace NetErpDll
             proc += "                       Close taxd \n";
             proc += "                       Deallocate taxd \n";
             proc += "           set @dtt=(select getdate()) \n";
-            proc += "           insert into FO_BILL_TRN(TRN_REFNO,DT,MOD_CODE,Amount,Tax_STRU,DISC,CGST,SGST,IGST,CESS,REMARK,PROPERTY_ID,REG_NO,UID,TRN_TYPE,TRN_TIME,STATUS,ROOM_NO,Flag,Bill_No)VALUES(@RefNo,@DT,'F',@tariff,@taxstru,@disc,@tax1,@tax2,@tax3,0,'Day End Early Checkin',@propertyid,@regno,@uid,@head,@dtt,'B',@roomno,'S','') \n";
+            proc += "           insert into FO_BILL_TRN(TRN_REFNO,DT,MOD_CODE,Amount,Tax_STRU,DISC,CGST,SGST,IGST,CESS,REMARK,PROPERTY_ID,REG_NO,UID,TRN_TYPE,TRN_TIME,STATUS,ROOM_NO,Flag,Bill_No)VALUES(@RefNo,@DT,'F',@tariff,@taxstru,@disc,@tax1,@tax2,@tax3,@tax4,'Day End Early Checkin',@propertyid,@regno,@uid,@head,@dtt,'B',@roomno,'S','') \n";
             proc += "           Insert into FO_Operation_Log(IPADD,DT,UID,TRN,Remark,Ref_No,Type) values(' ',getdate(),@uid,'Date Change Early Checkin',@roomno + ' ' + str(@tariff),@RefNo,'Add')\n";
             proc += "           declare taxtrn cursor for select taxcode,sum(taxable),sum(tax),taxper from #temp group by taxcode,taxper \n";
             proc += "           open taxtrn \n";
@@ -713,6 +716,7 @@ namespace NetErpDll
             proc += "     set @subTotal=@rate \n";
             proc += "     Delete from #temp \n";
             proc += "     declare @tmptax POS_TMP_TAX_TYPE \n";
+            proc += "     delete from @tmptax \n";
             proc += "     declare taxm cursor for select taxcodeid from POS_TAXSTRUTRN where taxstruid=@taxstru \n";
             proc += "     open taxm \n";
             proc += "     fetch next from taxm into @taxcode \n";
@@ -836,6 +840,7 @@ namespace NetErpDll
             proc += "     set @subTotal=@rate \n";
             proc += "     Delete from #temp \n";
             proc += "     declare @tmptax POS_TMP_TAX_TYPE \n";
+            proc += "     delete from @tmptax \n";
             proc += "     declare taxm cursor for select taxcodeid from POS_TAXSTRUTRN where taxstruid=@taxstru \n";
             proc += "     open taxm \n";
             proc += "     fetch next from taxm into @taxcode \n";
@@ -1042,6 +1047,7 @@ namespace NetErpDll
             proc += "           set @tax3=0 \n";
             proc += "           set @tax4=0 \n";
             proc += "           declare @tmptax POS_TMP_TAX_TYPE \n";
+            proc += "           delete from @tmptax \n";
             proc += "           declare taxm cursor for select taxcodeid from POS_TAXSTRUTRN where taxstruid=@taxstru \n";
             proc += "           open taxm \n";
             proc += "           fetch next from taxm into @taxcode \n";
@@ -1225,6 +1231,7 @@ namespace NetErpDll
             proc += "     set @tax3=0 \n";
             proc += "     set @tax4=0 \n";
             proc += "     declare @tmptax POS_TMP_TAX_TYPE \n";
+            proc += "     delete from @tmptax \n";
             proc += "     declare taxm cursor for select taxcodeid from POS_TAXSTRUTRN where taxstruid=@taxstru \n";
             proc += "     open taxm \n";
             proc += "     fetch next from taxm into @taxcode \n";
@@ -1506,7 +1513,7 @@ namespace NetErpDll
             proc += " end \n";
             proc += " select @resno \n";
             proc += " set @ResNo = (select dbo.OrderNo(@ResNo)); \n";
-            proc += " update FO_Config set Res_No=@ResNo where Property_ID=@propertyid; \n";
+            proc += " if @editmode<>'y' update FO_Config set Res_No=@ResNo where Property_ID=@propertyid; \n";
             CreateProcedure("ReservationSave", proc);
 
             // Updates one room of a stay together with its guest and company GST number, and
@@ -1664,6 +1671,7 @@ namespace NetErpDll
             proc += "           set @tax3=0 \n";
             proc += "           set @tax4=0 \n";
             proc += "           declare @tmptax POS_TMP_TAX_TYPE \n";
+            proc += "           delete from @tmptax \n";
             proc += "           declare taxm cursor for select taxcodeid from POS_TAXSTRUTRN where taxstruid=@taxstru \n";
             proc += "           open taxm \n";
             proc += "           fetch next from taxm into @taxcode \n";
