@@ -116,7 +116,7 @@ namespace NetErpDll {
             Qry += " As \n";
             Qry += " declare @propertyid int \n";
             Qry += " declare @kitcode nvarchar(30) \n";
-            Qry += " select @kitcode=Property_ID from inserted \n";
+            Qry += " select @kitcode=KIT_Code from inserted \n";
             Qry += " declare @dt datetime \n";
             Qry += " set @dt=(select getdate()) \n";
             Qry += " declare  propertycursor cursor for select Property_id from POS_Property_Master  where Status='A' \n";
@@ -155,7 +155,7 @@ namespace NetErpDll {
             CreateTrigger("groupmasterinsert", Qry);
 
             Qry = "create trigger [dbo].[categorymasterinsert] \n";
-            Qry += "On POS_GROUP_MST \n";
+            Qry += "On POS_CAT_MST \n";
             Qry += " After Insert,Update \n";
             Qry += " As \n";
             Qry += " declare @propertyid int \n";
@@ -269,6 +269,8 @@ namespace NetErpDll {
             Qry += " select @dt=dt from inserted \n";
             Qry += " select @poscode=POS_Code from inserted \n";
             Qry += " select @billno=Bill_No from inserted \n";
+            // On a delete, inserted is empty, so the deleted row gives the values.
+            Qry += " if not exists(select * from inserted) select @propertyid=Property_ID,@dt=dt,@poscode=POS_Code,@billno=Bill_No from deleted \n";
             // A log row is added only when none matches on Module, Operation, Ref_Date, Ref_No and
             // POS. This keeps at most one match, which this scalar subquery relies on.
             Qry += " set @Bill_No=(Select Ref_No from POS_Data_Log where Module='S' and Operation='BILL TRN' and Ref_Date=@dt and Ref_No=@billno and POS=@poscode )\n";
@@ -290,6 +292,7 @@ namespace NetErpDll {
             Qry += " select @dt=dt from inserted \n";
             Qry += " select @poscode=POS_Code from inserted \n";
             Qry += " select @billno=Bill_No from inserted \n";
+            Qry += " if not exists(select * from inserted) select @propertyid=Property_ID,@dt=dt,@poscode=POS_Code,@billno=Bill_No from deleted \n";
             // The same dedup as for POS_Bill_Trn, kept apart by the Operation value 'BILL TRN
             // HIS'.
             Qry += " set @Bill_No=(Select Ref_No from POS_Data_Log where Module='S' and Operation='BILL TRN HIS' and Ref_Date=@dt and Ref_No=@billno and POS=@poscode) \n";
@@ -312,6 +315,7 @@ namespace NetErpDll {
             Qry += " select @dt=dt from inserted \n";
             Qry += " select @poscode=POS_Code from inserted \n";
             Qry += " select @orderno=Order_No from inserted \n";
+            Qry += " if not exists(select * from inserted) select @propertyid=Property_ID,@dt=dt,@poscode=POS_Code,@orderno=Order_No from deleted \n";
             // Orders dedup on Order_No under Operation 'ORDER TRN', so they never match bill
             // entries.
             Qry += " set @Bill_No=(Select Ref_No from POS_Data_Log where Module='S' and Operation='ORDER TRN' and Ref_Date=@dt and Ref_No=@orderno and POS=@poscode) \n";
@@ -332,6 +336,7 @@ namespace NetErpDll {
             Qry += " select @dt=dt from inserted \n";
             Qry += " select @poscode=POS_Code from inserted \n";
             Qry += " select @orderno=Order_No from inserted \n";
+            Qry += " if not exists(select * from inserted) select @propertyid=Property_ID,@dt=dt,@poscode=POS_Code,@orderno=Order_No from deleted \n";
             // History orders use their own Operation value, so a number that appears in both order
             // tables is logged once for each table.
             Qry += " set @Bill_No=(Select Ref_No from POS_Data_Log where Module='S' and Operation='ORDER TRN HIS' and Ref_Date=@dt and Ref_No=@orderno and POS=@poscode) \n";

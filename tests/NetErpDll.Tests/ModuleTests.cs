@@ -186,6 +186,11 @@ namespace NetErpDll.Tests
             Assert.True(erp.UpdateCreateTriggerMaster(prov, "SQL"));
             Assert.Equal(9, Count("TR"));
             Assert.True(Exists("posmasterinsert"));
+
+            // A table's triggers go with it, so this shows which table each trigger is on.
+            erp.ExecuteNon("DROP TABLE POS_CAT_MST");
+            Assert.False(Exists("categorymasterinsert"));
+            Assert.True(Exists("groupmasterinsert"));
         }
 
         [Fact]
