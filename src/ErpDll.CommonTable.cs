@@ -1,12 +1,10 @@
 using System;
-using System.IO;
-using System.Data.OleDb;
 
 namespace NetErpDll
 {
     public partial class ErpDll : IErpDll
     {
-        #region "Update POS_CONFIG TABLE"
+        #region "Common tables"
         /// <summary>
         /// Declares every shared table through one shared set of parallel arrays, passing each
         /// definition to updateFile in turn and creating the common procedures last. Each block
@@ -135,7 +133,7 @@ namespace NetErpDll
 
             #endregion
 
-            #region
+            #region "POS_CONFIG TABLE"
 
             // POS_CONFIG is a wide settings table, and none of its columns is NOT NULL or
             // auto-increment. Resetting the flag arrays here clears the ID flags set for the

@@ -1,7 +1,4 @@
 using System;
-using System.Windows.Forms;
-using System.IO.IsolatedStorage;
-using System.IO;
 namespace NetErpDll
 {
     public partial class ErpDll : IErpDll
@@ -28,7 +25,7 @@ namespace NetErpDll
             // and without a default unless a line below sets that flag.
             Array.Resize(ref Field_Not_Null, 17); Array.Resize(ref Allow_AutoIncrement, 17); Array.Resize(ref Allow_Default, 17); Array.Resize(ref Default_Value, 17);
             Field_Name[0] = "PropertyID"; Field_Type[0] = "dbInteger"; Field_Size[0] = 6;
-            Field_Name[1] = "ID"; Field_Type[1] = "dbInteger"; Field_Size[1] = 12; Field_Not_Null[1] = true; Allow_AutoIncrement[1] = true; Field_Not_Null[1] = true;
+            Field_Name[1] = "ID"; Field_Type[1] = "dbInteger"; Field_Size[1] = 12; Field_Not_Null[1] = true; Allow_AutoIncrement[1] = true;
             Field_Name[2] = "Name"; Field_Type[2] = "dbText"; Field_Size[2] = 75; Field_Not_Null[2] = true;
             Field_Name[3] = "Phone"; Field_Type[3] = "dbText"; Field_Size[3] = 12;
             Field_Name[4] = "Email"; Field_Type[4] = "dbText"; Field_Size[4] = 50;

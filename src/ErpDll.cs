@@ -1,10 +1,8 @@
 using System;
 using System.Data;
 
-using System.Data.Sql;
 using System.Data.SqlClient;
 using System.IO;
-using System.Runtime.Remoting;
 
 namespace NetErpDll
 {
@@ -15,7 +13,6 @@ namespace NetErpDll
 
         int No_of_Indexes;
 	    int num_field;
-        int NUM_FIELD;
 	    string data_table;
         string strsql;
 
@@ -104,7 +101,7 @@ namespace NetErpDll
                     {
                         // Names match case-insensitively, so a name in different case alters the
                         // existing column instead of adding one.
-                        if (Ds.Tables[0].Columns[k].ToString().ToUpper() == Fields_Name[i].ToString().ToUpper())
+                        if (Ds.Tables[0].Columns[k].ToString().ToUpper() == Fields_Name[i].ToUpper())
                         {
                             col_found = true;
                             break;
@@ -383,23 +380,18 @@ namespace NetErpDll
         /// </summary>
         public int ExecuteNon(string strsql)
         {
-            int iTempVal; iTempVal = 0;
-           
-          
             try
             {
                 my_conn(this.connectionstring);
                 procConnOpen();
                 System.Data.SqlClient.SqlCommand sqlcmd = new System.Data.SqlClient.SqlCommand(strsql, this.sqlconn);
 
-                iTempVal = sqlcmd.ExecuteNonQuery();
-
-                return iTempVal;
+                return sqlcmd.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
-                writelog(System.DateTime.Now.ToString() + ex.Message.ToString());
-                return iTempVal;
+                writelog(System.DateTime.Now.ToString() + ex.Message);
+                return 0;
             }
             finally
             {
@@ -415,7 +407,7 @@ namespace NetErpDll
         /// </summary>
         private bool ExecuteRead(string strsql, string name)
         {
-            Boolean BVal; BVal = false;
+            Boolean BVal = false;
 
             try
             {
