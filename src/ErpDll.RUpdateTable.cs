@@ -1,5 +1,4 @@
 using System;
-using System.Data.OleDb;
 namespace NetErpDll
 {
     public partial class ErpDll : IErpDll
@@ -4383,4 +4382,5 @@ namespace NetErpDll
         {
             // The code defines no sales view, so none is handed to ViewCreate.
         }
-    }    }
+    }
+}
