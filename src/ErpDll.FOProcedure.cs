@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 
 namespace NetErpDll
 {
@@ -15,7 +14,6 @@ namespace NetErpDll
         private void createprocedurefo()
         {
             string proc = "";
-            proc = ""; 
             // Records money received against a company: the amount goes to RecAmount with
             // PayAmount 0, and @guestphone is stored as CompID.
             proc = "create  procedure [dbo].[CompanyReceipt](@propertyid int,@partyremark nvarchar(200),@uid nvarchar(10),@Amt float,@dt datetime,@Flg nvarchar(1),@guestphone nvarchar(15),@partyname nvarchar(50),@Settid int,@paymentremark nvarchar(50)) \n";
