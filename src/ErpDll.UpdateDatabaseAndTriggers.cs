@@ -1,6 +1,3 @@
-using System.Data.OleDb;
-using System.Data.SqlClient;
-
 namespace NetErpDll {
     public partial class ErpDll : IErpDll {
         /// <summary>
@@ -359,7 +356,6 @@ namespace NetErpDll {
         private bool[] Prim_info = new bool[0];
         private bool[] Uniq_info = new bool[0];
         private string[] Index_Name = new string[0];
-        private int intSize = 0;
 
     }
 }
