@@ -526,7 +526,7 @@ namespace NetErpDll
         /// statement. It is sent as one command, so it cannot contain GO separators. Errors in the
         /// check are swallowed; those of the drop and create are only logged.
         /// </summary>
-        private void CreateProcedure(string functionname , string query)
+        private void CreateProcedure(string procedurename , string query)
         {
             
             try 
@@ -540,13 +540,12 @@ namespace NetErpDll
                 // the drop.
                 strsql = "(select name  from sysobjects where id = object_id(N'.[' + @name + N']') )";
                 SqlCommand sqlcmd1 = new SqlCommand(strsql, sqlconn);
-                sqlcmd1.Parameters.AddWithValue("@name", functionname);
+                sqlcmd1.Parameters.AddWithValue("@name", procedurename);
                 System.Data.SqlClient.SqlDataReader sdr = sqlcmd1.ExecuteReader();
 
                 while (sdr.Read())
                 {
                     IsExist = true;
-                    // function already Exist return true
                 }
                 sdr.Close();
                 // Closed here because ExecuteNon replaces sqlconn with its own connection and
@@ -555,7 +554,7 @@ namespace NetErpDll
                 if (IsExist == true)
                 {
 
-                    strsql = "drop Procedure " + functionname;
+                    strsql = "drop Procedure " + procedurename;
                     ExecuteNon(strsql);
                 }
                 //execute query
@@ -580,7 +579,7 @@ namespace NetErpDll
         /// <summary>
         /// Same pattern as CreateProcedure, for triggers.
         /// </summary>
-        private void CreateTrigger(string functionname, string query)
+        private void CreateTrigger(string triggername, string query)
         {
 
             try
@@ -592,13 +591,12 @@ namespace NetErpDll
 
                 strsql = "(select name  from sysobjects where id = object_id(N'.[' + @name + N']') )";
                 SqlCommand sqlcmd1 = new SqlCommand(strsql, sqlconn);
-                sqlcmd1.Parameters.AddWithValue("@name", functionname);
+                sqlcmd1.Parameters.AddWithValue("@name", triggername);
                 System.Data.SqlClient.SqlDataReader sdr = sqlcmd1.ExecuteReader();
 
                 while (sdr.Read())
                 {
                     IsExist = true;
-                    // function already Exist return true
                 }
                 sdr.Close();
                 sqlcmd1.Dispose();
@@ -606,7 +604,7 @@ namespace NetErpDll
                 if (IsExist == true)
                 {
 
-                    strsql = "drop Trigger " + functionname;
+                    strsql = "drop Trigger " + triggername;
                     ExecuteNon(strsql);
                 }
                 //execute query
@@ -653,7 +651,6 @@ namespace NetErpDll
                     while (sdr.Read())
                     {
                         IsExist = true;
-                        // function already Exist return true
                     }
                     sdr.Close();
                     procConnClosed();
@@ -704,7 +701,6 @@ namespace NetErpDll
                     while (sdr.Read())
                     {
                         IsExist = true;
-                        // function already Exist return true
                     }
                     sdr.Close();
                 }
